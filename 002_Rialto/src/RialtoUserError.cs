@@ -1,0 +1,7 @@
+/// <summary>
+/// SUCCESS is zero, so an unset error reads as success.
+/// </summary>
+public enum RialtoUserError {
+  SUCCESS,
+  UNKNOWN
+}

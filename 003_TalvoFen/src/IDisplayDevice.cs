@@ -1,0 +1,14 @@
+namespace TalvoFen
+{
+	/// <summary>
+	/// Display elements that can present, remove and refresh child displays.
+	/// </summary>
+	public interface IDisplayDevice
+	{
+		void Present(IDisplayDevice control);
+		void Remove(IDisplayDevice control);
+		void Update();
+		void Dispose();
+		string Title { get; }
+	}
+}

@@ -1,0 +1,73 @@
+using System.Windows;
+
+namespace TalvoFen;
+
+public class ViaEndpointsViewModelDelegate : IViaEndpointsViewModelDelegate
+{
+	private object lockingObj = new object();
+
+	/// <summary>
+	/// Delay that lets a burst of change notifications collapse into one refresh of both endpoint
+	/// lists.
+	/// </summary>
+	private int msWaitTime = 500;
+
+	private System.Threading.Timer updateTimer;
+
+	private int savedCount;
+
+	private bool processNextUpdate;
+
+	public ModelContainer container { get; set; }
+
+	public ViaEndpointsViewModelDelegate(ModelContainer c)
+	{
+		container = c;
+	}
+
+	public override void endpointsViewNeedsUpdate(ViaEndpointsViewModel viewModel)
+	{
+		lock (lockingObj)
+		{
+			savedCount++;
+			// Once ProcessNextUpdate was called, the next request replaces any pending timer with
+			// one that fires at once. Otherwise only the first request arms a one-shot timer, and
+			// later ones wait for it.
+			if (processNextUpdate)
+			{
+				updateTimer?.Dispose();
+				updateTimer = new System.Threading.Timer(executeUpdate, null, 0, -1);
+			}
+			else if (updateTimer == null)
+			{
+				updateTimer = new System.Threading.Timer(executeUpdate, null, msWaitTime, -1);
+			}
+		}
+	}
+
+	private void executeUpdate(object state)
+	{
+		if (!ModelContainer.GetContainer().GetWebsocketClientDelegate().managerIsConnected() || !ModelContainer.GetContainer().IsInitialised())
+		{
+			return;
+		}
+		lock (lockingObj)
+		{
+			// Clearing the timer under the lock lets the next notification arm a new one.
+			processNextUpdate = false;
+			savedCount = 0;
+			updateTimer.Dispose();
+			updateTimer = null;
+		}
+		InvokeHelper.InvokeUIThreadHighPriority(delegate
+		{
+			container.ProcessEndpointModelChanges(ModelContainer.GetContainer().GetAudioViewModel(RialtoAudioDirection.Tx));
+			container.ProcessEndpointModelChanges(ModelContainer.GetContainer().GetAudioViewModel(RialtoAudioDirection.Rx));
+		});
+	}
+
+	public void ProcessNextUpdate()
+	{
+		processNextUpdate = true;
+	}
+}

@@ -1,0 +1,9 @@
+namespace RialtoAsioControlPanel
+{
+    /// <summary>
+    /// App
+    /// </summary>
+    public partial class App : System.Windows.Application
+    {
+	}
+}
