@@ -1,8 +1,9 @@
 /// <summary>
-/// RD_NUM_DIRECTIONS equals 2, the count of real directions, and is not itself a direction.
+/// RD_DIRECTION_BOTH means transmit and receive together. RD_NUM_DIRECTIONS equals 3, the count of the members before it, and is not itself a direction.
 /// </summary>
 public enum RDDirection {
   RD_DIRECTION_TX,
   RD_DIRECTION_RX,
+  RD_DIRECTION_BOTH,
   RD_NUM_DIRECTIONS
 }

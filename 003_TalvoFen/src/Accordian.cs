@@ -12,7 +12,7 @@ using System.Windows.Shapes;
 
 namespace TalvoFen;
 
-public class Accordian : UserControl, IComponentConnector
+public partial class Accordian : UserControl, IComponentConnector
 {
 	private bool isCollapsed;
 
@@ -21,16 +21,6 @@ public class Accordian : UserControl, IComponentConnector
 	private ImageSource iconChevronDown;
 
 	private string headerText;
-
-	internal Grid grdMain;
-
-	internal Image imgChevron;
-
-	internal Label lblTitle;
-
-	internal VirtualizingStackPanel pnlContent;
-
-	private bool _contentLoaded;
 
 	public Accordian()
 	{
@@ -194,49 +184,5 @@ public class Accordian : UserControl, IComponentConnector
 			}
 		}
 		return count;
-	}
-
-	[DebuggerNonUserCode]
-	[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-	public void InitializeComponent()
-	{
-		if (!_contentLoaded)
-		{
-			_contentLoaded = true;
-			Uri uri = new Uri("/TalvoFen;component/usercontrols/accordian.xaml", UriKind.Relative);
-			Application.LoadComponent(this, uri);
-		}
-	}
-
-	[DebuggerNonUserCode]
-	[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-	[EditorBrowsable(EditorBrowsableState.Never)]
-	void IComponentConnector.Connect(int connectionId, object target)
-	{
-		switch (connectionId)
-		{
-		case 1:
-			grdMain = (Grid)target;
-			break;
-		case 2:
-			imgChevron = (Image)target;
-			break;
-		case 3:
-			lblTitle = (Label)target;
-			lblTitle.MouseDoubleClick += new MouseButtonEventHandler(ContentControl_MouseDoubleClick);
-			break;
-		case 4:
-			((Rectangle)target).MouseDown += new MouseButtonEventHandler(Rectangle_MouseDown);
-			break;
-		case 5:
-			((ContentControl)target).MouseDoubleClick += new MouseButtonEventHandler(ContentControl_MouseDoubleClick);
-			break;
-		case 6:
-			pnlContent = (VirtualizingStackPanel)target;
-			break;
-		default:
-			_contentLoaded = true;
-			break;
-		}
 	}
 }

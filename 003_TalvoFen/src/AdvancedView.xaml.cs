@@ -70,7 +70,7 @@ namespace TalvoFen
 
         public void ClearASIOEndpointContainers(RialtoAudioDirection direction)
         {
-            if (direction == RialtoAudioDirection.RialtoAudioDirectionIn)
+            if (direction == RialtoAudioDirection.SINK)
             {
                 FindAndRemoveAsioEntry(this.pnlReceivers.Children);
             }
@@ -102,11 +102,11 @@ namespace TalvoFen
             // recorded by a mouse-down. Only sources (direction Out) can be dragged.
             if (e.LeftButton == MouseButtonState.Pressed && this.draggedEndpoint == null && this.mouseDownOnEndpoint != null)
             {
-                if (this.mouseDownOnEndpoint != null && this.mouseDownOnEndpoint.Device.Direction == RialtoAudioDirection.RialtoAudioDirectionOut)
+                if (this.mouseDownOnEndpoint != null && this.mouseDownOnEndpoint.Device.Direction == RialtoAudioDirection.SOURCE)
                 {
                     // A Dante device with no transmit channels has nothing to route, so no drag
                     // starts for it.
-                    if (this.mouseDownOnEndpoint.Device is DanteDevice && ((DanteDevice)this.mouseDownOnEndpoint.Device).RdDev.getChannels(RDDirection.RDDirectionTx).Count == 0)
+                    if (this.mouseDownOnEndpoint.Device is DanteDevice && ((DanteDevice)this.mouseDownOnEndpoint.Device).RdDev.getChannels(RDDirection.RD_DIRECTION_TX).Count == 0)
                     {
                         return;
                     }
@@ -336,12 +336,12 @@ namespace TalvoFen
             ModelContainer.GetContainer().AudioEndpointViewModelDelegate.ProcessNextUpdate();
             if (this.viaSearchSources.ChangeIdentified)
             {
-                ModelContainer.GetContainer().GetAudioViewModel(RialtoAudioDirection.RialtoAudioDirectionOut).setSearchString(this.viaSearchSources.txtSearch.Text.Trim());
+                ModelContainer.GetContainer().GetAudioViewModel(RialtoAudioDirection.SOURCE).setSearchString(this.viaSearchSources.txtSearch.Text.Trim());
                 this.viaSearchSources.ResetFlags();
             }
             if (this.viaSearchReceivers.ChangeIdentified)
             {
-                ModelContainer.GetContainer().GetAudioViewModel(RialtoAudioDirection.RialtoAudioDirectionIn).setSearchString(this.viaSearchReceivers.txtSearch.Text.Trim());
+                ModelContainer.GetContainer().GetAudioViewModel(RialtoAudioDirection.SINK).setSearchString(this.viaSearchReceivers.txtSearch.Text.Trim());
                 this.viaSearchReceivers.ResetFlags();
             }
         }

@@ -60,7 +60,7 @@ namespace TalvoFen
                 if (subscription != null)
                 {
                     IRialtoAudioEndpoint rae = subscription.getSourceEndpoint();
-                    if (rae != null && rae.endpointId.type == RialtoEndpointType.RialtoEndpointApplication)
+                    if (rae != null && rae.endpointId.type == RialtoEndpointType.APPLICATION)
                     {
                         if (rae.castToApplication().isSystemSounds)
                         {

@@ -28,7 +28,7 @@ namespace TalvoFen
         //Property accessors
         public string Title { get { return title; } }
         public bool IsSink { get { return isSink; } }
-        public IDisplayDevice UiControl { get { return uiControl; } }
+        public EndpointTypeContainer UiControl { get { return (EndpointTypeContainer)uiControl; } }
         public List<Device> ListOfDevices { get { return listOfDevices; } }
         public bool PresentToUI { get { return presentToUI; } set { presentToUI = value; } }
         public string NoItemsText

@@ -10,5 +10,7 @@ namespace TalvoFen
 		void Update();
 		void Dispose();
 		string Title { get; }
+		System.Windows.Visibility Visibility { get; set; }
+		System.Windows.Media.Brush Background { get; set; }
 	}
 }

@@ -19,7 +19,7 @@ namespace TalvoFen
 			sinkViewModel.setEndpoint (endpoint);
 			devContainer = devCon;
 
-			if (direction == RialtoAudioDirection.RIALTO_AUDIO_DIRECTION_SINK) {
+			if (direction == RialtoAudioDirection.SINK) {
 				sinkViewModel = new ViaSinkViewModel (ModelContainer.GetContainer ().GetRialtoModel (), ModelContainer.GetContainer ().GetRialtoActions (), ModelContainer.GetContainer ().GetRDDevices ());
 				sinkViewModel.setEndpoint (Endpoint);
 			}
@@ -32,7 +32,7 @@ namespace TalvoFen
 
 			// Any status other than peer success marks the device as in error at construction;
 			// later updates do not recompute it.
-			if(ViaEndpointsViewModel.getEndpointStatus(Endpoint, Direction).getEndpointError() != RialtoEndpointError.RIALTO_AUDIO_STATUS_CODE_DANTE_PEER_SUCCESS)
+			if(ViaEndpointsViewModel.getEndpointStatus(Endpoint, Direction).getEndpointError() != RialtoEndpointError.NONE)
 			{
 				inError = true;
 			}

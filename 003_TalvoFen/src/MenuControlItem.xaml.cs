@@ -11,7 +11,7 @@ namespace TalvoFen
 		public EventHandler callback;
 		private bool isRestrictable;
 
-		public MenuControlItem(string _title, EventHandler _callback, bool _isRestrictable)
+		public MenuControlItem(string _title, EventHandler _callback, bool _isRestrictable = false)
 		{
 			InitializeComponent();
 			txtTitle.Text = _title;

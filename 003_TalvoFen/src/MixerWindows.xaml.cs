@@ -49,7 +49,7 @@ namespace TalvoFen
 
 				// Input from a non-Rx endpoint is matched on its name and on whether it is
 				// present; a non-primary endpoint always counts as not present.
-				if (ep != null && ep.endpointId.type != RialtoEndpointType.Rx)
+				if (ep != null && ep.endpointId.type != RialtoEndpointType.REMOTE_CHANNEL)
 				{
 					AudioMixerView mixerview = mixerStackPanel.Children[index] as AudioMixerView;
 
@@ -184,7 +184,7 @@ namespace TalvoFen
 
 				IRialtoAudioEndpoint ep = sub.getSourceEndpoint();
 
-				if (ep != null && ep.endpointId.type != RialtoEndpointType.Rx)
+				if (ep != null && ep.endpointId.type != RialtoEndpointType.REMOTE_CHANNEL)
 				{
 					bool enabled = ep is IRialtoPrimaryEndpoint ? (ep as IRialtoPrimaryEndpoint).isPresent : false;
 					cb(sub, ep.getDisplayNameUTF8(), ep.iconPath, enabled);

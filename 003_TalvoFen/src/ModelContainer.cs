@@ -1,4 +1,3 @@
-using TalvoFen.XMLUtils;
 using TalvoFen.Properties;
 using RialtoManagerWebsocketClient;
 using TalvoFen.StringResources;
@@ -154,14 +153,14 @@ namespace TalvoFen
             if (!ModelContainer.GetContainer().GetRialtoModel().getCurrentPreferences().getScanForAsioSoundcards())
             {
                 int numBefore = 0;
-                if (direction == RialtoAudioDirection.RialtoAudioDirectionInput)
+                if (direction == RialtoAudioDirection.SINK)
                 {
                     // RemoveAll returns the number of containers removed. Input affects sinks and
                     // output affects sources, matching GetAudioViewModel.
                     numBefore = sinkContainers.RemoveAll(deviceContainer => deviceContainer.Title.Equals("Local ASIO Audio Devices"));
                 }
 
-                if(direction == RialtoAudioDirection.RialtoAudioDirectionOutput)
+                if(direction == RialtoAudioDirection.SOURCE)
                 {
                     numBefore += sourceContainers.RemoveAll(deviceContainer => deviceContainer.Title.Equals("Local ASIO Audio Devices"));
                 }
@@ -178,7 +177,7 @@ namespace TalvoFen
 
             //If we've enabled ASIO scanning via preferences, we should ensure all relevant device containers exist on first call.
             //We will add the ASIO device containers in the middle of the container list for nice display reasons.
-            if (direction == RialtoAudioDirection.RialtoAudioDirectionInput && sinkContainers.All(deviceContainer => !deviceContainer.Title.Equals("Local ASIO Audio Devices")))
+            if (direction == RialtoAudioDirection.SINK && sinkContainers.All(deviceContainer => !deviceContainer.Title.Equals("Local ASIO Audio Devices")))
             {
                     //ASIO device containers don't exist (or have been removed), so recreate them.
                     DeviceContainer multiSink = new DeviceContainer("Local ASIO Audio Devices", true,
@@ -194,7 +193,7 @@ namespace TalvoFen
                     }            
             }
 
-            if (direction == RialtoAudioDirection.RialtoAudioDirectionOutput && sourceContainers.All(deviceContainer => !deviceContainer.Title.Equals("Local ASIO Audio Devices")))
+            if (direction == RialtoAudioDirection.SOURCE && sourceContainers.All(deviceContainer => !deviceContainer.Title.Equals("Local ASIO Audio Devices")))
             {
 
                     //ASIO device containers don't exist (or have been removed), so recreate them.
@@ -347,7 +346,7 @@ namespace TalvoFen
                                     rialtoWebSocketClient.getActions(),
                                     RdDeviceContainer.RDDevs);
             mAudioSourcesViewModel.setDelegate(mAudioEndpointViewModelDelegate);
-            mAudioSourcesViewModel.setDirection(RialtoAudioDirection.RialtoAudioDirectionOutput);
+            mAudioSourcesViewModel.setDirection(RialtoAudioDirection.SOURCE);
             // Source view
             mAudioSourcesViewModel.setShowHiddenDevices(true);
 
@@ -359,7 +358,7 @@ namespace TalvoFen
                                     rialtoWebSocketClient.getActions(),
                                     RdDeviceContainer.RDDevs);
             mAudioSinksViewModel.setDelegate(mAudioEndpointViewModelDelegate);
-            mAudioSinksViewModel.setDirection(RialtoAudioDirection.RialtoAudioDirectionInput);
+            mAudioSinksViewModel.setDirection(RialtoAudioDirection.SINK);
             // Sink view
             mAudioSinksViewModel.setShowHiddenDevices(true);
 
@@ -412,7 +411,7 @@ namespace TalvoFen
 
         public ViaEndpointsViewModel GetAudioViewModel(RialtoAudioDirection dir)
         {
-            if (dir == RialtoAudioDirection.RialtoAudioDirectionOutput)
+            if (dir == RialtoAudioDirection.SOURCE)
             {
                 return mAudioSourcesViewModel;
             }
@@ -472,7 +471,7 @@ namespace TalvoFen
         {
             List<DeviceContainer> currentState;
             // Output models fill the source containers and Input models fill the sink containers.
-            if (m.direction == RialtoAudioDirection.RialtoAudioDirectionOutput)
+            if (m.direction == RialtoAudioDirection.SOURCE)
             {
                 currentState = sourceContainers;
             }
@@ -597,7 +596,7 @@ namespace TalvoFen
         private void identifyDefaultDevice()
         {
             //loop on sinks only as we only care about something being output.
-            string defaultSoundcardId = GetRialtoModel().getCurrentConfig().getDefaultSoundcardId(RialtoAudioDirection.RialtoAudioDirectionInput);
+            string defaultSoundcardId = GetRialtoModel().getCurrentConfig().getDefaultSoundcardId(RialtoAudioDirection.SINK);
 
             foreach(DeviceContainer dc in sinkContainers)
             {

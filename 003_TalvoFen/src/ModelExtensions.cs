@@ -11,7 +11,7 @@ namespace TalvoFen
         {
             StringBuilder sb = new StringBuilder();
 
-            sb.AppendLine(String.Format("Model output for {0}", (m.direction == RialtoAudioDirection.RialtoAudioDirectionOutput) ? "Source" : "Sink"));
+            sb.AppendLine(String.Format("Model output for {0}", (m.direction == RialtoAudioDirection.SOURCE) ? "Source" : "Sink"));
 
             sb.AppendLine(String.Format("Model has {0} items", m.getItems().Count));
 
@@ -20,7 +20,7 @@ namespace TalvoFen
                 if(item.rdDevice != null)
                 {
                     sb.AppendLine(String.Format("i->getChannels - {0}", item.rdDevice.getChannels(
-                        RDDirection.both).Count));
+                        RDDirection.RD_DIRECTION_BOTH).Count));
                 }
                 
 
@@ -38,14 +38,14 @@ namespace TalvoFen
 
                     if (child.rdDevice != null)
                     {
-                        foreach (RDChannelGroup channel in child.rdDevice.getChannelGroups(RDDirection.producer))
+                        foreach (RDChannelGroup channel in child.rdDevice.getChannelGroups(RDDirection.RD_DIRECTION_TX))
                         {
                             sb.AppendLine("\t\t\tVIA_VIA TX");
                             sb.AppendLine(String.Format("\t\t\tgetID() = {0}", channel.getIdUTF8()));
                             sb.AppendLine(String.Format("\t\t\tgetName() = {0}", channel.getName()));
                         }
 
-                        foreach (RDChannelGroup channel in child.rdDevice.getChannelGroups(RDDirection.consumer))
+                        foreach (RDChannelGroup channel in child.rdDevice.getChannelGroups(RDDirection.RD_DIRECTION_RX))
                         {
                             sb.AppendLine("\t\t\tVIA_VIA RX");
                             sb.AppendLine(String.Format("\t\t\tgetID() = {0}", channel.getIdUTF8()));

@@ -150,7 +150,7 @@ namespace TalvoFen
                        helper.performEndpointSubscription(
                            device.EndpointId,
                            ((IRialtoAudioEndpoint)endpoint).endpointId,
-                           RialtoSubscribeType.RIALTO_SUBSCRIBE_NONE);
+                           RialtoSubscribeType.REMOVE);
                    }
 
                    RialtoAudioChannelDescriptors channels = endpointSubscription.getSourceChannels();
@@ -160,7 +160,7 @@ namespace TalvoFen
                        helper.performEndpointSubscription(
                            device.EndpointId,
                            channels,
-                           RialtoSubscribeType.RIALTO_SUBSCRIBE_NONE);
+                           RialtoSubscribeType.REMOVE);
                    }
                 }
             }

@@ -20,7 +20,7 @@ namespace TalvoFen
         {
             switch (_event.getType())
             {
-                case RialtoModelEventType.RIALTO_MODEL_EVENT_RESET:
+                case RialtoModelEventType.RESET:
                     //We need to reset the graphs too because Dante Controller could have been completely changed.
                     ModelContainer.GetContainer().GetMainWindow().UpdateGlobalMuteStatus();
                     ModelContainer.GetContainer().GetMainWindow().UpdateMainWindowStopStartButton();
@@ -42,17 +42,17 @@ namespace TalvoFen
                     }
                     break;
 
-                case RialtoModelEventType.RIALTO_MODEL_EVENT_CLOCK_STATUS_CHANGE:
+                case RialtoModelEventType.CLOCK_STATUS_CHANGED:
                     ModelContainer.GetContainer().GetMainWindow().StartTimerForToolBarStatusMainWindowUpdate();
                     break;
 
-                case RialtoModelEventType.RIALTO_MODEL_EVENT_STATUS_CHANGE:
+                case RialtoModelEventType.STATE_CHANGED:
                     ModelContainer.GetContainer().GetMainWindow().UpdateMainWindowStopStartButton();
                     ModelContainer.GetContainer().GetMainWindow().UpdateMainWindowStatusImages();
                     ModelContainer.GetContainer().GetMainWindow().StartTimerForToolBarStatusMainWindowUpdate();
                     break;
 
-                case RialtoModelEventType.RIALTO_MODEL_EVENT_UPDATE:
+                case RialtoModelEventType.INTERFACE_UPDATED:
                     ModelContainer.GetContainer().GetMainWindow().UpdateMainWindowStatusImages();
                     // Updates may change the interface as well, so browsing is restarted and the
                     // endpoint views refreshed.
@@ -61,21 +61,21 @@ namespace TalvoFen
                     Console.WriteLine(ModelContainer.GetContainer().RDDeviceContainer.CurrentInterfaceIndex + " dapi interface from Update");
                     break;
 
-                case RialtoModelEventType.RIALTO_MODEL_EVENT_DANTE_ACCESS_CONTROL_ENABLED_CHANGE:
+                case RialtoModelEventType.ACCESS_CONTROL_ENABLED_CHANGED:
                     ModelContainer.GetContainer().GetMainWindow().UpdateGlobalMuteStatus();
                     break;
 
-                case RialtoModelEventType.RIALTO_MODEL_EVENT_WARNING_SINK_CHANGE:
+                case RialtoModelEventType.NETWORK_ISSUES_CHANGED:
                     ModelContainer.GetContainer().GetMainWindow().UpdateMainWindowStatusImages();
                     break;
 
-                case RialtoModelEventType.RIALTO_MODEL_EVENT_ASIO_MAPPING_CHANGE:
+                case RialtoModelEventType.SCAN_FOR_ASIO_SOUNDCARDS_UPDATED:
                     // Both directions are refreshed because a mapping change can affect either.
-                    ModelContainer.GetContainer().ASIOUpdate(RialtoAudioDirection.RIALTO_AUDIO_DIRECTION_SOURCE, true);
-                    ModelContainer.GetContainer().ASIOUpdate(RialtoAudioDirection.RIALTO_AUDIO_DIRECTION_SINK, true);
+                    ModelContainer.GetContainer().ASIOUpdate(RialtoAudioDirection.SOURCE, true);
+                    ModelContainer.GetContainer().ASIOUpdate(RialtoAudioDirection.SINK, true);
                     break;
 
-                case RialtoModelEventType.RIALTO_MODEL_EVENT_NUM_OF_CHANNELS_CHANGE:
+                case RialtoModelEventType.CHANNEL_CHANGED:
                     ModelContainer.GetContainer().GetMainWindow().UpdateMainWindowStatusImages();
                     ModelContainer.GetContainer().GetMainWindow().StartTimerForToolBarStatusMainWindowUpdate();
                     ModelContainer.GetContainer().UpdateNetworkDevicesEmptyText();

@@ -59,7 +59,7 @@ namespace TalvoFen
 			if (endpointUiControl.Device is LocalDevice)
 			{
                 LocalDevice localDevice = (LocalDevice)endpointUiControl.Device;
-                uint sinkNumChannels = ((IRialtoAudioEndpoint)localDevice.Endpoint).getNumChannels(RialtoAudioDirection.RialtoAudioDirectionReceive);
+                uint sinkNumChannels = ((IRialtoAudioEndpoint)localDevice.Endpoint).getNumChannels(RialtoAudioDirection.SINK);
 				foreach (IRialtoEndpointSubscription endpointSubscription in localDevice.Endpoint.mixInputSubscriptions)
 				{
 					var primaryEp = endpointSubscription.getSourceEndpoint();
@@ -68,7 +68,7 @@ namespace TalvoFen
 					{
 						// Disables subscription on a sink of at most two channels fed by a non-mix
 						// local source; a mix source leaves it enabled.
-						disableSubscription = sinkNumChannels <= 2 && primaryEp.mixType != RialtoMixType.RialtoMixTypeMix ? true : false;
+						disableSubscription = sinkNumChannels <= 2 && primaryEp.mixType != RialtoMixType.APPLICATION ? true : false;
                         ProcessLocalSubscription(primaryEp,
                                                  endpointSubscription.getChannelSubscriptions());
                     }
@@ -111,7 +111,7 @@ namespace TalvoFen
 				return;
 			}
 
-			if (primaryEp.mixType == RialtoMixType.RialtoMixTypeMix)
+			if (primaryEp.mixType == RialtoMixType.APPLICATION)
 			{
 				if (endpointUiControl.allApps != null)
 				{
@@ -161,7 +161,7 @@ namespace TalvoFen
                 // Sinks of at most two channels show every source channel merged into one row;
                 // larger sinks give one row for a single source or the multichannel grid
                 // otherwise.
-                if (((IRialtoAudioEndpoint)((LocalDevice)endpointUiControl.Device).Endpoint).getNumChannels(RialtoAudioDirection.RialtoAudioDirectionReceive) <= 2)
+                if (((IRialtoAudioEndpoint)((LocalDevice)endpointUiControl.Device).Endpoint).getNumChannels(RialtoAudioDirection.SINK) <= 2)
 				{
 					string displayText = "";
 					string icon = "";

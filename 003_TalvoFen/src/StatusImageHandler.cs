@@ -168,14 +168,14 @@ namespace TalvoFen
 		private void defaultAudioDeviceImg_MouseDown(object sender, MouseButtonEventArgs e)
 		{
 			IRialtoState state = ModelContainer.GetContainer().GetRialtoModel().getCurrentState();
-			bool notDefaultInputDevice = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_NOT_DEFAULT_INPUT_DEVICE);
-			bool notDefaultOutputDevice = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_NOT_DEFAULT_OUTPUT_DEVICE);
-            bool inputDeviceDisabled = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_INPUT_DEVICE_DISABLED);
-            bool outputDeviceDisabled = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_OUTPUT_DEVICE_DISABLED);
-            bool inputDevicesNotEnabled = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_INPUT_DEVICES_NOT_ENABLED);
-            bool outputDevicesNotEnabled = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_OUTPUT_DEVICES_NOT_ENABLED);
-			bool noInputDeviceDetected = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_NO_INPUT_DEVICE_DETECTED);
-			bool noOutputDeviceDetected = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_NO_OUTPUT_DEVICE_DETECTED);
+			bool notDefaultInputDevice = state.hasSystemIssue(RialtoSystemIssue.VIA_NOT_DEFAULT_INPUT);
+			bool notDefaultOutputDevice = state.hasSystemIssue(RialtoSystemIssue.VIA_NOT_DEFAULT_OUTPUT);
+            bool inputDeviceDisabled = state.hasSystemIssue(RialtoSystemIssue.VIA_INPUT_DEVICE_DISABLED);
+            bool outputDeviceDisabled = state.hasSystemIssue(RialtoSystemIssue.VIA_OUTPUT_DEVICE_DISABLED);
+            bool inputDevicesNotEnabled = state.hasSystemIssue(RialtoSystemIssue.VIA_INPUT_DEVICE_NOT_RUNNING);
+            bool outputDevicesNotEnabled = state.hasSystemIssue(RialtoSystemIssue.VIA_OUTPUT_DEVICE_NOT_RUNNING);
+			bool noInputDeviceDetected = state.hasSystemIssue(RialtoSystemIssue.VIA_INPUT_DEVICE_NOT_INSTALLED);
+			bool noOutputDeviceDetected = state.hasSystemIssue(RialtoSystemIssue.VIA_OUTPUT_DEVICE_NOT_INSTALLED);
 
 
             // When a device is not installed, no settings page can help, since the tooltip asks
@@ -240,17 +240,17 @@ namespace TalvoFen
                 return;
             }
 
-            bool notDefaultInputDevice = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_NOT_DEFAULT_INPUT_DEVICE);
-            bool notDefaultOutputDevice = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_NOT_DEFAULT_OUTPUT_DEVICE);
-            bool outOfResources = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_OUT_OF_RESOURCES);
-            bool inputDeviceDisabled = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_INPUT_DEVICE_DISABLED);
-            bool outputDeviceDisabled = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_OUTPUT_DEVICE_DISABLED);
-            bool noInputDeviceDetected = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_NO_INPUT_DEVICE_DETECTED);
-            bool noOutputDeviceDetected = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_NO_OUTPUT_DEVICE_DETECTED);
-            bool inputDeviceNotEnabled = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_INPUT_DEVICES_NOT_ENABLED);
-            bool outputDeviceNotEnabled = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_OUTPUT_DEVICES_NOT_ENABLED);
-            bool driversMissingInputDevice = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_NO_DRIVERS_MISSING_INPUT_DEVICE);
-            bool driversMissingOutputDevice = state.hasSystemIssue(RialtoSystemIssue.RIALTO_SYSTEM_ISSUE_NO_DRIVERS_MISSING_OUTPUT_DEVICE);
+            bool notDefaultInputDevice = state.hasSystemIssue(RialtoSystemIssue.VIA_NOT_DEFAULT_INPUT);
+            bool notDefaultOutputDevice = state.hasSystemIssue(RialtoSystemIssue.VIA_NOT_DEFAULT_OUTPUT);
+            bool outOfResources = state.hasSystemIssue(RialtoSystemIssue.INSUFFICIENT_RESOURCES);
+            bool inputDeviceDisabled = state.hasSystemIssue(RialtoSystemIssue.VIA_INPUT_DEVICE_DISABLED);
+            bool outputDeviceDisabled = state.hasSystemIssue(RialtoSystemIssue.VIA_OUTPUT_DEVICE_DISABLED);
+            bool noInputDeviceDetected = state.hasSystemIssue(RialtoSystemIssue.VIA_INPUT_DEVICE_NOT_INSTALLED);
+            bool noOutputDeviceDetected = state.hasSystemIssue(RialtoSystemIssue.VIA_OUTPUT_DEVICE_NOT_INSTALLED);
+            bool inputDeviceNotEnabled = state.hasSystemIssue(RialtoSystemIssue.VIA_INPUT_DEVICE_NOT_RUNNING);
+            bool outputDeviceNotEnabled = state.hasSystemIssue(RialtoSystemIssue.VIA_OUTPUT_DEVICE_NOT_RUNNING);
+            bool driversMissingInputDevice = state.hasSystemIssue(RialtoSystemIssue.VIA_INPUT_DEVICE_NOT_AVAILABLE);
+            bool driversMissingOutputDevice = state.hasSystemIssue(RialtoSystemIssue.VIA_OUTPUT_DEVICE_NOT_AVAILABLE);
 
 
             // Only the first matching group sets the tooltip: not installed, then not enabled,

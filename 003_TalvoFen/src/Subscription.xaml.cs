@@ -55,11 +55,11 @@ namespace TalvoFen
 				this.imgIcon.Opacity = 0.5;
 			}
 
-			if (iconPath == TalvoFen.ViaSubscriptionHelper.SubscriptionDisplayInfo.DanteDeviceIcon)
+			if (iconPath == ViaSubscriptionHelper.SubscriptionDisplayInfo.DanteDeviceIcon)
 			{
 				imgIcon.Source = EndpointToIconBmpConverter.GetConverter().Convert("TalvoFen.Images.DanteDeviceIcon@2x.png", true);
 			}
-			else if (iconPath == TalvoFen.ViaSubscriptionHelper.SubscriptionDisplayInfo.TalvoFenIcon)
+			else if (iconPath == ViaSubscriptionHelper.SubscriptionDisplayInfo.TalvoFenIcon)
 			{
 				imgIcon.Source = EndpointToIconBmpConverter.GetConverter().Convert("TalvoFen.Images.TalvoFen-32x32.png", true);
 			}
@@ -92,13 +92,13 @@ namespace TalvoFen
 			SubscriptionStatus subscriptionStatus = ViaSubscriptionHelper.getSubscriptionStatusFromChannelSubscriptions(subscription);
 
 			SubscriptionState subcriptionState = subscriptionStatus.getSubcriptionState();
-			if (subcriptionState == SubscriptionState.SubscriptionStateValid)
+			if (subcriptionState == SubscriptionState.SUBSCRIPTION_STATE_NONE)
 			{
 				dot.Visibility = System.Windows.Visibility.Hidden;
 			}
 			else
 			{
-				if (subcriptionState == SubscriptionState.SubscriptionStateWarning)
+				if (subcriptionState == SubscriptionState.SUBSCRIPTION_STATE_WARNING)
 				{
 					BrushConverter bc = new BrushConverter();
 					dot.Fill = (Brush)bc.ConvertFrom("Orange");
@@ -183,13 +183,13 @@ namespace TalvoFen
 			{
 				subscriptionHelper.performEndpointSubscription(sinkEndpointId,
 															   remoteChannels,
-															   RialtoSubscribeType.RialtoSubscribeTypeDefault);
+															   RialtoSubscribeType.REMOVE);
 			}
 			else
 			{
 				subscriptionHelper.performEndpointSubscription(sinkEndpointId,
 															 srcEndpointId,
-															 RialtoSubscribeType.RialtoSubscribeTypeDefault);
+															 RialtoSubscribeType.REMOVE);
 			}
 		}
 

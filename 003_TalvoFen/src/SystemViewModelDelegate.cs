@@ -24,10 +24,10 @@ public class SystemViewModelDelegate : IViaSystemViewModelDelegate
 		// unenrolled or missing domain info always prompts.
 		if (rialtoDomainInfo != null && rialtoDomainInfo.isEnrolled())
 		{
-			flag = rialtoDomainInfo.getLocalAccess() == RialtoDomainAccess.ReadWrite;
+			flag = rialtoDomainInfo.getLocalAccess() == RialtoDomainAccess.READ_WRITE;
 		}
 		ViaAccessControlQuery accessControlQuery = viewModel.getAccessControlQuery();
-		if (accessControlQuery != null && accessControlQuery.isActive() && accessControlQuery.getDirection() == RialtoAudioDirection.Tx && !flag)
+		if (accessControlQuery != null && accessControlQuery.isActive() && accessControlQuery.getDirection() == RialtoAudioDirection.SOURCE && !flag)
 		{
 			TxAccessControlPopup txAccessControlPopup = new TxAccessControlPopup(container.GetMainWindow());
 			txAccessControlPopup.update(accessControlQuery);
@@ -37,7 +37,7 @@ public class SystemViewModelDelegate : IViaSystemViewModelDelegate
 			txAccessControlPopup.ShowDialog();
 			viewModel.answerAccessControlQuery(accessControlQuery, txAccessControlPopup.answer);
 		}
-		else if (accessControlQuery != null && accessControlQuery.isActive() && accessControlQuery.getDirection() == RialtoAudioDirection.Rx && !flag)
+		else if (accessControlQuery != null && accessControlQuery.isActive() && accessControlQuery.getDirection() == RialtoAudioDirection.SINK && !flag)
 		{
 			RxAccessControlPopup rxAccessControlPopup = new RxAccessControlPopup(container.GetMainWindow());
 			rxAccessControlPopup.update(accessControlQuery);
@@ -53,7 +53,7 @@ public class SystemViewModelDelegate : IViaSystemViewModelDelegate
 
 	public override void systemViewUpdateErrorState(ViaSystemViewModel viewModel)
 	{
-		bool flag = container.GetRialtoModel().getCurrentState().hasSystemIssue(RialtoSystemIssue.InsufficientResources);
+		bool flag = container.GetRialtoModel().getCurrentState().hasSystemIssue(RialtoSystemIssue.INSUFFICIENT_RESOURCES);
 		bool flag2 = false;
 		// The insufficient-resources warning appears only when the issue turns on, not on every
 		// update while it persists.
@@ -68,11 +68,11 @@ public class SystemViewModelDelegate : IViaSystemViewModelDelegate
 		RialtoSystemError systemError = container.GetRialtoModel().getCurrentState().getSystemError();
 		// A reported system error takes precedence over the resources warning. An Unknown error
 		// shows nothing, and the resources warning is also skipped on that call.
-		if (systemError != RialtoSystemError.None)
+		if (systemError != RialtoSystemError.NONE)
 		{
-			if (systemError != RialtoSystemError.Unknown)
+			if (systemError != RialtoSystemError.UNKNOWN)
 			{
-				WarningWindow warningWindow = new WarningWindow(boardIssue: false, requiresAcknowledgement: false);
+				WarningWindow warningWindow = new WarningWindow(false, false);
 				warningWindow.setMessage(viewModel.getSystemErrorMessage());
 				container.GetMainWindow().BringToForeground();
 				warningWindow.ShowDialog();
@@ -80,8 +80,8 @@ public class SystemViewModelDelegate : IViaSystemViewModelDelegate
 		}
 		else if (flag2)
 		{
-			WarningWindow warningWindow2 = new WarningWindow(boardIssue: false, requiresAcknowledgement: false);
-			warningWindow2.setMessage(ViaSystemViewModel.getSystemIssueMessage(RialtoSystemIssue.InsufficientResources));
+			WarningWindow warningWindow2 = new WarningWindow(false, false);
+			warningWindow2.setMessage(ViaSystemViewModel.getSystemIssueMessage(RialtoSystemIssue.INSUFFICIENT_RESOURCES));
 			container.GetMainWindow().BringToForeground();
 			warningWindow2.ShowDialog();
 		}

@@ -11,7 +11,7 @@ using System.Windows.Shapes;
 
 namespace TalvoFen;
 
-public class Toggle : UserControl, IComponentConnector
+public partial class Toggle : UserControl, IComponentConnector
 {
 	public delegate void onOffSet();
 
@@ -26,20 +26,6 @@ public class Toggle : UserControl, IComponentConnector
 	private Point downPos;
 
 	private Point nullPoint = new Point(-1.0, -1.0);
-
-	internal Grid grdMain;
-
-	internal Rectangle rectBackPlate;
-
-	internal Rectangle rectOnBackPlate;
-
-	internal Rectangle RectButton;
-
-	internal TextBlock txtState1;
-
-	internal TextBlock txtState2;
-
-	private bool _contentLoaded;
 
 	public event onOffSet OffSet;
 
@@ -196,55 +182,5 @@ public class Toggle : UserControl, IComponentConnector
 	private void UserControl_Loaded(object sender, RoutedEventArgs e)
 	{
 		executeAnimation();
-	}
-
-	[DebuggerNonUserCode]
-	[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-	public void InitializeComponent()
-	{
-		if (!_contentLoaded)
-		{
-			_contentLoaded = true;
-			Application.LoadComponent(this, new Uri("/TalvoFen;component/usercontrols/toggle.xaml", UriKind.Relative));
-		}
-	}
-
-	[DebuggerNonUserCode]
-	[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-	[EditorBrowsable(EditorBrowsableState.Never)]
-	void IComponentConnector.Connect(int connectionId, object target)
-	{
-		switch (connectionId)
-		{
-		case 1:
-		{
-			((Toggle)target).MouseDown += new MouseButtonEventHandler(UserControl_MouseDown);
-			((Toggle)target).MouseUp += new MouseButtonEventHandler(UserControl_MouseUp);
-			((Toggle)target).MouseMove += new MouseEventHandler(UserControl_MouseMove);
-			((Toggle)target).Loaded += new RoutedEventHandler(UserControl_Loaded);
-			break;
-		}
-		case 2:
-			grdMain = (Grid)target;
-			break;
-		case 3:
-			rectBackPlate = (Rectangle)target;
-			break;
-		case 4:
-			rectOnBackPlate = (Rectangle)target;
-			break;
-		case 5:
-			RectButton = (Rectangle)target;
-			break;
-		case 6:
-			txtState1 = (TextBlock)target;
-			break;
-		case 7:
-			txtState2 = (TextBlock)target;
-			break;
-		default:
-			_contentLoaded = true;
-			break;
-		}
 	}
 }

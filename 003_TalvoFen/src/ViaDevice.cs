@@ -59,7 +59,7 @@ namespace TalvoFen
         public static void ParseDevices(List<Device> listOfDevices, DanteDevice danteDev)
         {
             // loop through all devices - add any that are new.
-            foreach (RDChannelGroup channelGroup in danteDev.RdDev.getChannelGroups(RDDirection.producer))
+            foreach (RDChannelGroup channelGroup in danteDev.RdDev.getChannelGroups(RDDirection.RD_DIRECTION_TX))
             {
                 ParseGroup(listOfDevices, channelGroup, danteDev);
             }
@@ -102,14 +102,14 @@ namespace TalvoFen
         private static void DiscardOldDevices(List<Device> listOfDevices, DanteDevice danteDev)
         {
             // no need to search through the list if the current group count equals the current channel count.
-            if (danteDev.RdDev.getChannelGroups(RDDirection.producer).Count != listOfDevices.Count)
+            if (danteDev.RdDev.getChannelGroups(RDDirection.RD_DIRECTION_TX).Count != listOfDevices.Count)
             {
                 // show current state of groups
                 foreach (Device d in listOfDevices)
                 {
                     bool found = false;
 
-                    foreach (RDChannelGroup group in danteDev.RdDev.getChannelGroups(RDDirection.producer))
+                    foreach (RDChannelGroup group in danteDev.RdDev.getChannelGroups(RDDirection.RD_DIRECTION_TX))
                     {
                         // A device stays only if its group still exists and is available.
                         // Otherwise it is disposed.

@@ -61,8 +61,8 @@ public class ViaEndpointsViewModelDelegate : IViaEndpointsViewModelDelegate
 		}
 		InvokeHelper.InvokeUIThreadHighPriority(delegate
 		{
-			container.ProcessEndpointModelChanges(ModelContainer.GetContainer().GetAudioViewModel(RialtoAudioDirection.Tx));
-			container.ProcessEndpointModelChanges(ModelContainer.GetContainer().GetAudioViewModel(RialtoAudioDirection.Rx));
+			container.ProcessEndpointModelChanges(ModelContainer.GetContainer().GetAudioViewModel(RialtoAudioDirection.SOURCE));
+			container.ProcessEndpointModelChanges(ModelContainer.GetContainer().GetAudioViewModel(RialtoAudioDirection.SINK));
 		});
 	}
 

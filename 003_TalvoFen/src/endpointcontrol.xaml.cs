@@ -57,7 +57,7 @@ namespace TalvoFen
             this.viaReplaceSink.Highlight(false);
             updateMixerStatus(false);
 
-            if(dev.Direction == RialtoAudioDirection.RIALTO_DIRECTION_IN)
+            if(dev.Direction == RialtoAudioDirection.SOURCE)
             {
                 this.viaSinkView.Visibility = Visibility.Collapsed;
                 this.viaDragdropHint.Visibility = Visibility.Collapsed;
@@ -205,7 +205,7 @@ namespace TalvoFen
                     }
                 }
                 
-                if (this.device.Direction == RialtoAudioDirection.RIALTO_DIRECTION_IN)
+                if (this.device.Direction == RialtoAudioDirection.SOURCE)
                 {
                     this.Bd.BorderBrush = new SolidColorBrush(Colors.LightBlue);   
                     ViaEndpointControl viaEndpoint = null;
@@ -270,9 +270,9 @@ namespace TalvoFen
 
         public void UpdateTitleTextToDanteSpecific()
         {
-            if(this.device is DanteDevice && this.device.Direction == RialtoAudioDirection.RIALTO_DIRECTION_IN)
+            if(this.device is DanteDevice && this.device.Direction == RialtoAudioDirection.SOURCE)
             {
-                int channelcount = ((DanteDevice)this.device).RdDev.getChannels(RDDirection.RD_TRANSMIT).Count;
+                int channelcount = ((DanteDevice)this.device).RdDev.getChannels(RDDirection.RD_DIRECTION_TX).Count;
                 this.txtEndpointTitle.Inlines.Clear();
                 this.txtEndpointTitle.Inlines.Add(new Run(this.device.Title));
                 this.txtEndpointTitle.Inlines.Add(new LineBreak());
@@ -317,28 +317,28 @@ namespace TalvoFen
                 }
                 bool canSubscribe = true;
 
-                uint localEndpointTXchannelCount = ((LocalDevice)this.device).Endpoint.getNumChannels(RialtoAudioDirection.RIALTO_DIRECTION_OUT);
+                uint localEndpointTXchannelCount = ((LocalDevice)this.device).Endpoint.getNumChannels(RialtoAudioDirection.SINK);
 
                 if (localEndpointTXchannelCount <= 2)
                 {
                     // handle add/replace subscription to destination
                     if (dragged.EndpointControlObject.Device is LocalDevice)
                     {
-                        if (!helper.shouldAllowEndpointSubscription(endpointId, ((LocalDevice)dragged.EndpointControlObject.Device).EndpointId, RialtoSubscribeType.RIALTO_SUBSCRIBE_ORIGIN_STEREO))
+                        if (!helper.shouldAllowEndpointSubscription(endpointId, ((LocalDevice)dragged.EndpointControlObject.Device).EndpointId, RialtoSubscribeType.ADD))
                         {
                             canSubscribe = false;
                         }
                     }
                     else if(dragged.EndpointControlObject.Device is DanteDevice)
                     {
-                        if (!helper.shouldAllowEndpointSubscription(endpointId, ((DanteDevice)dragged.EndpointControlObject.Device).RdDev.getName(), RialtoSubscribeType.RIALTO_SUBSCRIBE_ORIGIN_STEREO))
+                        if (!helper.shouldAllowEndpointSubscription(endpointId, ((DanteDevice)dragged.EndpointControlObject.Device).RdDev.getName(), RialtoSubscribeType.ADD))
                         {
                             canSubscribe = false;
                         }
                     }
                     else if(dragged.EndpointControlObject.Device is ViaDevice)
                     {
-                        if (!helper.shouldAllowEndpointSubscription(endpointId, ((ViaDevice)dragged.EndpointControlObject.Device).RDDev.getName(), ((ViaDevice)dragged.EndpointControlObject.Device).ChannelGroup.getIdUTF8(), RialtoSubscribeType.RIALTO_SUBSCRIBE_ORIGIN_STEREO))
+                        if (!helper.shouldAllowEndpointSubscription(endpointId, ((ViaDevice)dragged.EndpointControlObject.Device).RDDev.getName(), ((ViaDevice)dragged.EndpointControlObject.Device).ChannelGroup.getIdUTF8(), RialtoSubscribeType.ADD))
                         {
                             canSubscribe = false;
                         }
@@ -390,7 +390,7 @@ namespace TalvoFen
                         IRialtoPrimaryEndpoint sourceEndpoint = subscription.getSourceEndpoint();
                         if(sourceEndpoint != null)
                         {
-                            subScriptionChannelCount = (uint)sourceEndpoint.getChannels(RialtoAudioDirection.RIALTO_DIRECTION_IN).Count;
+                            subScriptionChannelCount = (uint)sourceEndpoint.getChannels(RialtoAudioDirection.SOURCE).Count;
                         }
                         RialtoAudioChannelDescriptors sourceChannelDescriptors = subscription.getSourceChannels();
                         if(sourceChannelDescriptors != null)
@@ -404,11 +404,11 @@ namespace TalvoFen
                         uint sourceEndpointTXchannelCount = 1;
                         if (dragged.EndpointControlObject.Device is LocalDevice)
                         {
-                            sourceEndpointTXchannelCount = ((LocalDevice)dragged.EndpointControlObject.Device).Endpoint.getNumChannels(RialtoAudioDirection.RIALTO_DIRECTION_IN);
+                            sourceEndpointTXchannelCount = ((LocalDevice)dragged.EndpointControlObject.Device).Endpoint.getNumChannels(RialtoAudioDirection.SOURCE);
                         }
                         else if (dragged.EndpointControlObject.Device is DanteDevice)
                         {
-                            sourceEndpointTXchannelCount = (uint)((DanteDevice)dragged.EndpointControlObject.Device).RdDev.getChannels(RDDirection.RD_TRANSMIT).Count;
+                            sourceEndpointTXchannelCount = (uint)((DanteDevice)dragged.EndpointControlObject.Device).RdDev.getChannels(RDDirection.RD_DIRECTION_TX).Count;
                         }
 
                         else if (dragged.EndpointControlObject.Device is ViaDevice)
@@ -470,7 +470,7 @@ namespace TalvoFen
         {
             this.viaAddSink.Visibility = Visibility.Collapsed;
             this.viaReplaceSink.Visibility = Visibility.Collapsed;
-            if (this.device.Direction == RialtoAudioDirection.RIALTO_DIRECTION_OUT)
+            if (this.device.Direction == RialtoAudioDirection.SINK)
             {
                 this.viaDragdropHint.Visibility = Visibility.Visible;
             }
@@ -521,7 +521,7 @@ namespace TalvoFen
                     
                 if (this.device is LocalDevice)
                 {
-                    dragged.DeviceObject.Subscribe(((LocalDevice)this.device).EndpointId, RialtoSubscribeType.RIALTO_SUBSCRIBE_REPLACE);
+                    dragged.DeviceObject.Subscribe(((LocalDevice)this.device).EndpointId, RialtoSubscribeType.SET);
                 }
                 ModelContainer.GetContainer().GetMainWindow().GetAdvancedView().SetCursor(Cursors.AppStarting);
 
@@ -538,13 +538,13 @@ namespace TalvoFen
                 }
                 if (this.device is LocalDevice)
                 {
-                    if(((LocalDevice)this.device).Endpoint.getNumChannels(RialtoAudioDirection.RIALTO_DIRECTION_OUT) > 2)
+                    if(((LocalDevice)this.device).Endpoint.getNumChannels(RialtoAudioDirection.SINK) > 2)
                     {
-                        dragged.DeviceObject.Subscribe(((LocalDevice)this.device).EndpointId, RialtoSubscribeType.RIALTO_SUBSCRIBE_SOURCE_RESIZE);
+                        dragged.DeviceObject.Subscribe(((LocalDevice)this.device).EndpointId, RialtoSubscribeType.APPEND);
                     }
                     else
                     {
-                        dragged.DeviceObject.Subscribe(((LocalDevice)this.device).EndpointId, RialtoSubscribeType.RIALTO_SUBSCRIBE_ORIGIN_STEREO);
+                        dragged.DeviceObject.Subscribe(((LocalDevice)this.device).EndpointId, RialtoSubscribeType.ADD);
                     }
                 }
                 ModelContainer.GetContainer().GetMainWindow().GetAdvancedView().SetCursor(Cursors.AppStarting);
@@ -664,7 +664,7 @@ namespace TalvoFen
                 // get the ApplicationType for this device if it is an application device
                 if (this.device is ApplicationDevice)
                 {                 
-                    if (((ApplicationDevice) this.device).ApplicationType(RialtoApplicationType.RIALTO_APPLICATION_ASIO))
+                    if (((ApplicationDevice) this.device).ApplicationType(RialtoApplicationType.ASIO))
                     {                       
                         this.textBoxASIO.Visibility = Visibility.Visible;
                     }
@@ -693,13 +693,13 @@ namespace TalvoFen
             if (endpoint != null)
             {
                 EndpointStatus flags = ViaEndpointsViewModel.getEndpointStatus(endpoint, this.device.Direction);
-                if (flags.getEndpointError() != RialtoEndpointError.RDL_NONE)
+                if (flags.getEndpointError() != RialtoEndpointError.NONE)
                 {
                     RialtoEndpointError theError = flags.getEndpointError();
                     this.WarningStatus.Visibility = Visibility.Visible;
                     switch (theError)
                     {
-                        case RialtoEndpointError.RDL_ERR_DEVICE_RESOURCES:
+                        case RialtoEndpointError.INSUFFICIENT_RESOURCES:
                             WarningStatus.Source = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"/Images/ViaOutOfResources.png", UriKind.Relative));
                             break;
                         default:
