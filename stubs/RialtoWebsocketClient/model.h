@@ -251,11 +251,15 @@ class Observable {
 
 // ---------------------------------------------------------------------------------------------
 class Client;
+class Model;
+// routing.cpp keeps the live models, to find the model an endpoint belongs to.
+void registerModel(Model* model, bool live);
 
 // IRialtoModel. Lives inside its Client; used on the thread that calls handleMessage (the UI).
 class Model : public Observable {
  public:
-  explicit Model(Client* c) : client(c) {}
+  explicit Model(Client* c) : client(c) { registerModel(this, true); }
+  ~Model() { registerModel(this, false); }
   // Applies one message from the manager ({"type":"state","state":{...}}); throws
   // std::runtime_error("malformed message: ...") and leaves the model unchanged when malformed.
   // Then notifies observers with the events: EV_RESET on the first message, else what changed.

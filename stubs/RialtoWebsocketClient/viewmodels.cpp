@@ -11,7 +11,9 @@
 
 #if defined(_WIN32)
 #include <process.h>
+#include <windows.h>
 #else
+#include <dlfcn.h>
 #include <spawn.h>
 extern char** environ;
 #endif
@@ -333,18 +335,26 @@ RWC_EXPORT swig_bool RWC_CALL CSharp_ViaSystemViewModel_isLicenseIdValid(void*, 
   std::string s = id;
   return !s.empty() && std::all_of(s.begin(), s.end(), [](unsigned char c) { return std::isalnum(c) || c == '-'; });
 }
-// Starts the ASIO control panel program (setting TALVOFEN_ASIO_CONTROL_PANEL, else
-// RialtoAsioControlPanel.exe from the PATH) for the device; false when it can't be started.
+// Starts the ASIO control panel program, RialtoAsioControlPanel.exe, from the program's folder
+// (the folder this library is loaded from, beside the program); false when it can't be started.
+// The control panel takes no arguments: it edits the one ASIO settings file.
 RWC_EXPORT swig_bool RWC_CALL CSharp_ViaSystemViewModel_openAsioDeviceControlPanel(void*, const char* device) {
   if (!device) { swigSetPendingArgumentException(SWIG_ArgumentNullException, "null string", ""); return false; }
-  const char* setting = std::getenv("TALVOFEN_ASIO_CONTROL_PANEL");
-  std::string program = setting && *setting ? setting : "RialtoAsioControlPanel.exe";
 #if defined(_WIN32)
-  return _spawnlp(_P_NOWAIT, program.c_str(), program.c_str(), device, nullptr) != -1;
+  char library[MAX_PATH];
+  HMODULE self = nullptr;
+  GetModuleHandleExA(GET_MODULE_HANDLE_EX_FLAG_FROM_ADDRESS | GET_MODULE_HANDLE_EX_FLAG_UNCHANGED_REFCOUNT,
+                     reinterpret_cast<LPCSTR>(&CSharp_ViaSystemViewModel_openAsioDeviceControlPanel), &self);
+  GetModuleFileNameA(self, library, MAX_PATH);
+  std::string program = (std::filesystem::path(library).parent_path() / "RialtoAsioControlPanel.exe").string();
+  return _spawnl(_P_NOWAIT, program.c_str(), program.c_str(), nullptr) != -1;
 #else
+  Dl_info library;
+  if (!dladdr(reinterpret_cast<void*>(&CSharp_ViaSystemViewModel_openAsioDeviceControlPanel), &library)) return false;
+  std::string program = (std::filesystem::path(library.dli_fname).parent_path() / "RialtoAsioControlPanel.exe").string();
   pid_t pid;
-  char* argv[] = {const_cast<char*>(program.c_str()), const_cast<char*>(device), nullptr};
-  return posix_spawnp(&pid, program.c_str(), nullptr, nullptr, argv, environ) == 0;
+  char* argv[] = {const_cast<char*>(program.c_str()), nullptr};
+  return posix_spawn(&pid, program.c_str(), nullptr, nullptr, argv, environ) == 0;
 #endif
 }
 
