@@ -49,6 +49,7 @@
 //                        "rx": []}}]
 // }
 // A message from the manager is {"type": "state", "state": <that object>}.
+// Removing the file while connected makes the manager go away: run() reports clientDisconnected.
 #include "model.h"
 
 #include <algorithm>
@@ -117,6 +118,12 @@ bool Client::connect() {
   return connected;
 }
 
+// The manager goes away when its state file does, as a stopped service drops the connection.
+static bool managerHasGoneAway() {
+  const char* path = std::getenv("TALVOFEN_MANAGER_STATE");
+  return path && *path && !std::ifstream(path);
+}
+
 void Client::run() {
   if (!connected) {
     // The manager can't be reached: wait as a connection attempt would, then report it.
@@ -130,7 +137,13 @@ void Client::run() {
     Manager::Outgoing o;
     {
       std::unique_lock<std::mutex> lock(manager.mutex);
-      manager.wake.wait(lock, [&] { return manager.stopping || !manager.queue.empty(); });
+      if (!manager.wake.wait_for(lock, std::chrono::seconds(1), [&] { return manager.stopping || !manager.queue.empty(); })) {
+        if (!managerHasGoneAway()) continue;
+        lock.unlock();
+        connected = false;
+        if (delegate && delegate->disconnected) delegate->disconnected(this);
+        return;
+      }
       if (manager.stopping) break;
       o = std::move(manager.queue.front());
       manager.queue.pop_front();

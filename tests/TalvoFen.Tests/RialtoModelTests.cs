@@ -42,6 +42,9 @@ namespace TalvoFen.Tests
             public IRialtoWebsocketClient Client;
             public Exception Error;
             public readonly SemaphoreSlim Handled = new SemaphoreSlim(0);
+            public readonly SemaphoreSlim Disconnected = new SemaphoreSlim(0);
+
+            public override void clientDisconnected(IRialtoWebsocketClient client) => Disconnected.Release();
 
             public override void clientReceivedMessage(SWIGTYPE_p_Json__Value message)
             {
@@ -179,6 +182,19 @@ namespace TalvoFen.Tests
             var e = Assert.IsType<ApplicationException>(clientDelegate.Error);
             Assert.Equal("malformed message: endpoints must be an array", e.Message);
             Assert.True(model.getCurrentState().isRunning());
+        }
+
+        [Fact]
+        public void ManagerGoingAwayIsReportedAndReconnectingFails()
+        {
+            Connect("{}");
+
+            File.Delete(Path.Combine(dir, "state.json"));
+
+            Assert.True(clientDelegate.Disconnected.Wait(5000));
+            IRialtoWebsocketClient again = RialtoWebsocketClient.createRialtoWebsocketClient();
+            Assert.False(again.connect());
+            RialtoWebsocketClient.destroyRialtoWebsocketClient(again);
         }
 
         [Fact]

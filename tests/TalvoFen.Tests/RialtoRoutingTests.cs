@@ -205,6 +205,33 @@ namespace TalvoFen.Tests
         }
 
         [Fact]
+        public void TopBarLockAndLicenceActionsReachTheModel()
+        {
+            IRialtoModel model = Connect("{'endpoints': [" + Endpoints + "]}");
+            IRialtoUserActions actions = client.getActions();
+
+            actions.setWantToRun(false);
+            Assert.Equal((RialtoModelUserActionType.SET_WANT_TO_RUN, RialtoUserError.SUCCESS), Response());
+            Assert.False(model.getCurrentPreferences().getWantToRun() || model.getCurrentState().isRunning());
+            actions.setGlobalMute(true);
+            Assert.Equal((RialtoModelUserActionType.SET_GLOBAL_MUTE, RialtoUserError.SUCCESS), Response());
+            Assert.True(model.getCurrentConfig().getGlobalMute());
+
+            var system = new ViaSystemViewModel(model, actions);
+            Assert.True(system.lockDevice("1234"));
+            Response();
+            Assert.True(model.getCurrentState().isDeviceLocked());
+            Assert.True(system.unlockDevice());
+            Response();
+            Assert.False(model.getCurrentState().isDeviceLocked());
+
+            // The licence server stand-in refuses every activation: the program stays unlicensed.
+            actions.activateLicense(new RialtoLicenseActivationInfo("ABCD-1234"));
+            Assert.Equal((RialtoModelUserActionType.ACTIVATE_LICENSE, RialtoUserError.UNKNOWN), Response());
+            Assert.False(model.getCurrentLicenseInfo().getIsActivated());
+        }
+
+        [Fact]
         public void HelperRefusesLockedDeviceAndSinkAsItsOwnSource()
         {
             Connect(@"{'endpoints': [{'id': 'box', 'type': 'SOUNDCARD', 'name': 'Interface', 'channels': {'source': 2, 'sink': 2}}],
