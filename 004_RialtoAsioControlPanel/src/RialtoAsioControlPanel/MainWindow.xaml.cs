@@ -167,7 +167,7 @@ namespace RialtoAsioControlPanel
           {
             // if another process has same name with running.
             if (mo["Name"].ToString().ToUpper() == process.ProcessName.ToUpper() + ".EXE"
-                && System.Diagnostics.Process.GetCurrentProcess().Id != Convert.ToInt32(mo["PROCESSID"]))
+                && process.Id == Convert.ToInt32(mo["PROCESSID"]) && System.Diagnostics.Process.GetCurrentProcess().Id != process.Id)
             {
               processUnderCurrentUser = process;
               return true;
