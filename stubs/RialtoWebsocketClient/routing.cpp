@@ -31,9 +31,11 @@ static Model* modelOf(const Endpoint* e) {
 static const char* kDanteDeviceIcon = "icon:network-device";
 static const char* kTalvoFenIcon = "icon:talvofen-device";
 
-// A network device's channel (descriptor index = channel id, from 1) can be received.
-static bool carries(const RDDevice& dev, unsigned id) {
-  return !dev.locked && !dev.connectionFailed && id >= 1 && id <= dev.channels[RD_TX].size();
+// A network device's channel (descriptor index = channel id, from 1) can be received. A locked
+// device's channels may still be subscribed to (the program warns first): they are received once
+// it is unlocked.
+static bool carries(const RDDevice& dev, unsigned id, bool evenLocked = false) {
+  return (evenLocked || !dev.locked) && !dev.connectionFailed && id >= 1 && id <= dev.channels[RD_TX].size();
 }
 
 static bool carries(const Endpoint& e, unsigned index) { return e.present && index < e.numChannels[DIR_SOURCE]; }
@@ -313,7 +315,7 @@ class SubscriptionHelper {
         if (!carries(*e, d.index) || receivesFrom(m, e, sink, seen)) return false;
       } else {
         auto dev = devices() ? devices()->find(d.endpointId) : nullptr;
-        if (!dev || !carries(*dev, d.index)) return false;
+        if (!dev || !carries(*dev, d.index, true)) return false;
       }
     }
     return any;
@@ -566,7 +568,9 @@ class SinkViewModel {
   SinkDelegate* delegate = nullptr;
   std::string shown;  // the signature the delegate last saw
   Observer modelObserver{[this](const ChangeSet& c) { if (!c.events.empty()) check(c.has(EV_RESET)); }};
-  Observer devicesObserver{[this](const ChangeSet&) { check(false); }};
+  // Once its model is gone (the client destroyed after the connection was lost), endpoint
+  // dangles: the network devices, which outlive the client, must not reach it.
+  Observer devicesObserver{[this](const ChangeSet&) { if (model()) check(false); }};
 };
 
 #define SINKVM static_cast<SinkViewModel*>(jarg1)

@@ -314,6 +314,7 @@ RWC_EXPORT void RWC_CALL CSharp_ViaSystemViewModel_answerAccessControlQuery(void
 RWC_EXPORT swig_bool RWC_CALL CSharp_ViaSystemViewModel_lockDevice(void* jarg1, const char* pin) {
   if (!pin) { swigSetPendingArgumentException(SWIG_ArgumentNullException, "null string", ""); return false; }
   std::string p = pin;
+  if (!SVM->model()) return false;  // its client was destroyed when the connection was lost
   return SVM->actions->manager().apply(ACT_NONE, [&](Json::Value& state) -> uint32_t {
     if (p.empty() || state.get("locked", false).asBool()) return 1;
     state["locked"] = true;
@@ -322,6 +323,7 @@ RWC_EXPORT swig_bool RWC_CALL CSharp_ViaSystemViewModel_lockDevice(void* jarg1, 
   }) == 0;
 }
 RWC_EXPORT swig_bool RWC_CALL CSharp_ViaSystemViewModel_unlockDevice(void* jarg1) {
+  if (!SVM->model()) return false;
   return SVM->actions->manager().apply(ACT_NONE, [](Json::Value& state) -> uint32_t {
     if (!state.get("locked", false).asBool()) return 1;
     state["locked"] = false;

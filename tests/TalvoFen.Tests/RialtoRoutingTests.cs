@@ -232,7 +232,7 @@ namespace TalvoFen.Tests
         }
 
         [Fact]
-        public void HelperRefusesLockedDeviceAndSinkAsItsOwnSource()
+        public void LockedDeviceIsSubscribedButNotReceivedAndSinkIsNotItsOwnSource()
         {
             Connect(@"{'endpoints': [{'id': 'box', 'type': 'SOUNDCARD', 'name': 'Interface', 'channels': {'source': 2, 'sink': 2}}],
                 'networkDevices': [{'name': 'stagebox', 'displayName': 'Stage Box', 'locked': true, 'channels': {'tx': ['In 1', 'In 2']}},
@@ -240,8 +240,12 @@ namespace TalvoFen.Tests
                                     'channelGroups': {'tx': [{'id': 'g1', 'name': 'Desk Main', 'channels': [1, 2]}]}}]}");
             ViaEndpointsViewModel.Item box = Item(RialtoAudioDirection.SINK, "box");
 
-            Assert.False(helper.shouldAllowEndpointSubscription(box.endpointId, "stagebox", RialtoSubscribeType.ADD));
-            Assert.False(helper.performEndpointSubscription(box.endpointId, "stagebox", RialtoSubscribeType.SET));
+            // After the lock warning the subscription is made; it is not received while the device stays locked.
+            Assert.True(helper.shouldAllowEndpointSubscription(box.endpointId, "stagebox", RialtoSubscribeType.ADD));
+            Assert.True(helper.performEndpointSubscription(box.endpointId, "stagebox", RialtoSubscribeType.SET));
+            Response();
+            Assert.Equal(SubscriptionState.SUBSCRIPTION_STATE_ERROR,
+                ViaSubscriptionHelper.getSubscriptionStatusFromChannelSubscriptions(First(box.endpoint).getChannelSubscriptions()).getSubcriptionState());
             Assert.False(helper.shouldAllowEndpointSubscription(box.endpointId, box.endpointId, RialtoSubscribeType.SET));
             Assert.False(helper.performEndpointSubscription(box.endpointId, box.endpointId, RialtoSubscribeType.SET));
             Assert.True(helper.shouldAllowEndpointSubscription(box.endpointId, "desk", "g1", RialtoSubscribeType.ADD));
