@@ -1,59 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.InteropServices;
-using System.Threading;
-using RialtoManagerWebsocketClient;
 using Xunit;
 
 namespace TalvoFen.Tests
 {
     /// <summary>
-    /// Drives the native client stand-in through 002's classes as 003's ModelContainer and
-    /// RialtoWebsocketClientDelegate do: create, setDelegate, connect, run on a thread, each
-    /// message back through handleMessage. The manager's state is a file the test writes.
+    /// The model, its view models and the view-model preferences, through 002's classes.
     /// </summary>
     [Collection("Manager state")]
-    public class RialtoModelTests : IDisposable
+    public class RialtoModelTests : ManagerTestBase
     {
-        // The native side reads the setting with getenv, which Environment.SetEnvironmentVariable
-        // does not reach on Linux.
-        [DllImport("libc")]
-        private static extern int setenv(string name, string value, int overwrite);
-
-        private readonly string dir = Directory.CreateTempSubdirectory("rialtomodel").FullName;
-        private IRialtoWebsocketClient client;
-        private ClientDelegate clientDelegate;
-        private Thread runner;
-
-        public void Dispose()
-        {
-            if (client != null)
-            {
-                client.disconnect();
-                runner.Join();
-                RialtoWebsocketClient.destroyRialtoWebsocketClient(client);
-            }
-            Directory.Delete(dir, true);
-        }
-
-        private class ClientDelegate : IRialtoWebsocketClientDelegate
-        {
-            public IRialtoWebsocketClient Client;
-            public Exception Error;
-            public readonly SemaphoreSlim Handled = new SemaphoreSlim(0);
-            public readonly SemaphoreSlim Disconnected = new SemaphoreSlim(0);
-
-            public override void clientDisconnected(IRialtoWebsocketClient client) => Disconnected.Release();
-
-            public override void clientReceivedMessage(SWIGTYPE_p_Json__Value message)
-            {
-                try { Client.handleMessage(message); }
-                catch (Exception e) { Error = e; }
-                Handled.Release();
-            }
-        }
-
         private class EndpointsDelegate : IViaEndpointsViewModelDelegate
         {
             public int Updates;
@@ -64,22 +21,6 @@ namespace TalvoFen.Tests
         {
             public int Updates;
             public override void systemViewNeedsUpdate(ViaSystemViewModel viewModel) => Updates++;
-        }
-
-        private IRialtoModel Connect(string state)
-        {
-            string path = Path.Combine(dir, "state.json");
-            File.WriteAllText(path, state.Replace('\'', '"'));
-            setenv("TALVOFEN_MANAGER_STATE", path, 1);
-            client = RialtoWebsocketClient.createRialtoWebsocketClient();
-            clientDelegate = new ClientDelegate { Client = client };
-            client.setDelegate(clientDelegate);
-            Assert.True(client.connect());
-            IRialtoWebsocketClient running = client;
-            runner = new Thread(() => running.run()) { IsBackground = true };
-            runner.Start();
-            Assert.True(clientDelegate.Handled.Wait(5000));
-            return client.getModel();
         }
 
         private ViaEndpointsViewModel ViewModel(RialtoAudioDirection direction, RDDevices devices, IViaEndpointsViewModelDelegate d)

@@ -1,10 +1,6 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.InteropServices;
-using System.Threading;
-using RialtoManagerWebsocketClient;
 using Xunit;
 
 namespace TalvoFen.Tests
@@ -15,43 +11,10 @@ namespace TalvoFen.Tests
     /// after its state message has been handed back through handleMessage.
     /// </summary>
     [Collection("Manager state")]
-    public class RialtoRoutingTests : IDisposable
+    public class RialtoRoutingTests : ManagerTestBase
     {
-        [DllImport("libc")]
-        private static extern int setenv(string name, string value, int overwrite);
-
-        private readonly string dir = Directory.CreateTempSubdirectory("rialtorouting").FullName;
-        private IRialtoWebsocketClient client;
-        private Thread runner;
-        private readonly ClientDelegate clientDelegate = new ClientDelegate();
         private RDDevices devices;
         private ViaSubscriptionHelper helper;
-
-        public void Dispose()
-        {
-            client.disconnect();
-            runner.Join();
-            RialtoWebsocketClient.destroyRialtoWebsocketClient(client);
-            Directory.Delete(dir, true);
-        }
-
-        private class ClientDelegate : IRialtoWebsocketClientDelegate
-        {
-            public IRialtoWebsocketClient Client;
-            public readonly SemaphoreSlim Handled = new SemaphoreSlim(0);
-            public readonly BlockingCollection<(RialtoModelUserActionType, RialtoUserError)> Responses = new();
-
-            public override void clientReceivedMessage(SWIGTYPE_p_Json__Value message)
-            {
-                Client.handleMessage(message);
-                Handled.Release();
-            }
-
-            public override void clientReceivedResponse(IRialtoWebsocketClient client, RialtoModelUserActionType action, RialtoUserError error, uint errorCode)
-            {
-                Responses.Add((action, error));
-            }
-        }
 
         private class SinkDelegate : IViaSinkViewModelDelegate
         {
@@ -59,29 +22,13 @@ namespace TalvoFen.Tests
             public override void sinkViewNeedsUpdate(ViaSinkViewModel viewModel) => Updates++;
         }
 
-        private IRialtoModel Connect(string state)
+        private new IRialtoModel Connect(string state)
         {
-            string path = Path.Combine(dir, "state.json");
-            File.WriteAllText(path, state.Replace('\'', '"'));
-            setenv("TALVOFEN_MANAGER_STATE", path, 1);
-            client = RialtoWebsocketClient.createRialtoWebsocketClient();
-            clientDelegate.Client = client;
-            client.setDelegate(clientDelegate);
-            Assert.True(client.connect());
-            IRialtoWebsocketClient running = client;
-            runner = new Thread(() => running.run()) { IsBackground = true };
-            runner.Start();
-            Assert.True(clientDelegate.Handled.Wait(5000));
+            IRialtoModel model = base.Connect(state);
             devices = RDSwigHelper.createRDDevicesAndDelegate(RDSwigHelper.createDapiRuntime());
             devices.startBrowsingOnInterface(0);
-            helper = new ViaSubscriptionHelper(client.getModel(), client.getActions(), devices);
-            return client.getModel();
-        }
-
-        private (RialtoModelUserActionType, RialtoUserError) Response()
-        {
-            Assert.True(clientDelegate.Responses.TryTake(out var response, 5000));
-            return response;
+            helper = new ViaSubscriptionHelper(model, client.getActions(), devices);
+            return model;
         }
 
         // The view model's item for a local endpoint, as the program's devices hold it.
