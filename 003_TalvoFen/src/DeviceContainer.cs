@@ -167,6 +167,43 @@ namespace TalvoFen
         }
 
         /// <summary>
+        /// Stores the group's collapsed state under the setting that GenerateUIElement reads for it.
+        /// </summary>
+        public void SaveCollapsedState()
+        {
+            if (UiControl == null)
+                return;
+            bool collapsed = UiControl.accordian.IsCollapsed;
+            switch (title)
+            {
+                case "Local Audio Devices":
+                    if (isSink)
+                        Properties.Settings.Default.GroupSinkAudioDevsCollapsed = collapsed;
+                    else
+                        Properties.Settings.Default.GroupSrcAudioDevsCollapsed = collapsed;
+                    break;
+                case "Local ASIO Audio Devices":
+                    if (isSink)
+                        Properties.Settings.Default.GroupSinkAudioDevsASIOCollapsed = collapsed;
+                    else
+                        Properties.Settings.Default.GroupSrcAudioDevsASIOCollapsed = collapsed;
+                    break;
+                case "Local Applications":
+                    if (isSink)
+                        Properties.Settings.Default.GroupSinkAppsCollapsed = collapsed;
+                    else
+                        Properties.Settings.Default.GroupSrcAppsCollapsed = collapsed;
+                    break;
+                case "TalvoFen Devices":
+                    Properties.Settings.Default.GroupSrcViaDevsCollapsed = collapsed;
+                    break;
+                case "Dante Devices (48 kHz)":
+                    Properties.Settings.Default.GroupSrcDanteDevsCollapsed = collapsed;
+                    break;
+            }
+        }
+
+        /// <summary>
         /// Only updates containers that already exist; new model items get no container here.
         /// </summary>
         public static void ParseDevices(ViaEndpointsViewModel m, List<DeviceContainer> containers)

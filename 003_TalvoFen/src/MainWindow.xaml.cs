@@ -28,10 +28,17 @@ namespace TalvoFen
             mainMenu.Initialise(new List<MenuControlItem>
             {
                 new MenuControlItem("Preferences", preferencesMenu_Click, true),
+                new MenuControlItem("Show/Hide Hidden Devices", hiddenDevicesMenu_Click, false),
                 new MenuControlItem("About", aboutMenu_Click, false)
             });
             tglGlobalMute.OnSet += () => ModelContainer.GetContainer().GetRialtoActions().setGlobalMute(true);
             tglGlobalMute.OffSet += () => ModelContainer.GetContainer().GetRialtoActions().setGlobalMute(false);
+            Closing += (sender, e) =>
+            {
+                ModelContainer.GetContainer().SinkContainers.ForEach(dc => dc.SaveCollapsedState());
+                ModelContainer.GetContainer().SourceContainers.ForEach(dc => dc.SaveCollapsedState());
+                Properties.Settings.Default.Save();
+            };
 
             ModelContainer.GetContainer().InitialiseContainer(this);
 
@@ -155,6 +162,13 @@ namespace TalvoFen
             PreferencesMainView pview = PreferencesMainView.GetPreferencesWindow();
             pview.Owner = this;
             pview.ShowDialog();
+        }
+
+        private void hiddenDevicesMenu_Click(object sender, EventArgs e)
+        {
+            bool showHidden = !ModelContainer.GetContainer().GetShowHiddenDevices();
+            ModelContainer.GetContainer().ViewModelPrefs().setShowHiddenDevices(showHidden);
+            ModelContainer.GetContainer().UpdateHidden(showHidden);
         }
 
         private void aboutMenu_Click(object sender, EventArgs e)

@@ -178,6 +178,21 @@ namespace TalvoFen.Tests
             Assert.False(model.getCurrentLicenseInfo().getIsActivated());
         }
 
+        // The public toggle of a local device row: LocalDevice.MakeAvailable -> setPrimaryEndpointPublic.
+        [Fact]
+        public void PublicToggleMakesTheDevicePublicAndBack()
+        {
+            Connect("{'endpoints': [" + Endpoints + "]}");
+            RialtoAudioEndpointId spk = Item(RialtoAudioDirection.SINK, "spk").endpointId;
+
+            client.getActions().setPrimaryEndpointPublic(spk, RialtoAudioDirection.SINK, true);
+            Assert.Equal((RialtoModelUserActionType.SET_PRIMARY_ENDPOINT_PUBLIC, RialtoUserError.SUCCESS), Response());
+            Assert.True(Item(RialtoAudioDirection.SINK, "spk").isPublic);
+            client.getActions().setPrimaryEndpointPublic(spk, RialtoAudioDirection.SINK, false);
+            Response();
+            Assert.False(Item(RialtoAudioDirection.SINK, "spk").isPublic);
+        }
+
         [Fact]
         public void LockedDeviceIsSubscribedButNotReceivedAndSinkIsNotItsOwnSource()
         {

@@ -137,6 +137,7 @@ namespace RialtoAsioControlPanel
       JavaScriptSerializer jss = new JavaScriptSerializer();
       String js = jss.Serialize(ascf);
 
+      Directory.CreateDirectory(Path.GetDirectoryName(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "/" + TALVOFEN_ASIO_JSON_FILEPATH));
       // Overwrites the whole file each time it is saved.
       StreamWriter wr = new StreamWriter(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "/" + TALVOFEN_ASIO_JSON_FILEPATH);
       // Only layout is added, one property per tab-indented line; this works because all values
