@@ -13,8 +13,6 @@ RWC_EXPORT void RWC_CALL CSharp_destroyRialtoWebsocketClient(void* jarg1) { dele
 RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoWebsocketClient_connect(void* jarg1) { SELF(Client); return self->connect(); }
 RWC_EXPORT void RWC_CALL CSharp_IRialtoWebsocketClient_run(void* jarg1) { SELF(Client); self->run(); }
 RWC_EXPORT void RWC_CALL CSharp_IRialtoWebsocketClient_disconnect(void* jarg1) { SELF(Client); self->disconnect(); }
-RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoWebsocketClient_isConnected(void* jarg1) { SELF(Client); return self->connected; }
-RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoWebsocketClient_didConnectionFail(void* jarg1) { SELF(Client); return self->connectionFailed; }
 RWC_EXPORT void* RWC_CALL CSharp_IRialtoWebsocketClient_getModel(void* jarg1) { SELF(Client); return &self->model; }
 RWC_EXPORT void* RWC_CALL CSharp_IRialtoWebsocketClient_getActions(void* jarg1) { SELF(Client); return &self->actions; }
 RWC_EXPORT void RWC_CALL CSharp_IRialtoWebsocketClient_setDelegate(void* jarg1, void* jarg2) {
@@ -64,9 +62,6 @@ RWC_EXPORT int RWC_CALL CSharp_IRialtoModelEvent_getType(void* jarg1) { return s
 RWC_EXPORT void RWC_CALL CSharp_IRialtoModel_addListener(void* jarg1, void* jarg2) {
   if (jarg2) static_cast<ModelListener*>(jarg2)->observer.observe(static_cast<Model*>(jarg1));
 }
-RWC_EXPORT void RWC_CALL CSharp_IRialtoModel_removeListener(void*, void* jarg2) {
-  if (jarg2) static_cast<ModelListener*>(jarg2)->observer.stop();
-}
 RWC_EXPORT void* RWC_CALL CSharp_IRialtoModel_getCurrentConfig(void* jarg1) { return &static_cast<Model*>(jarg1)->config; }
 RWC_EXPORT void* RWC_CALL CSharp_IRialtoModel_getCurrentPreferences(void* jarg1) { return &static_cast<Model*>(jarg1)->preferences; }
 RWC_EXPORT void* RWC_CALL CSharp_IRialtoModel_getCurrentState(void* jarg1) { return &static_cast<Model*>(jarg1)->state; }
@@ -95,20 +90,14 @@ RWC_EXPORT char* RWC_CALL CSharp_IRialtoConfig_getApecDeviceName(void* jarg1) { 
 RWC_EXPORT char* RWC_CALL CSharp_IRialtoConfig_getDefaultSoundcardId(void* jarg1, int dir) {
   return swigString(static_cast<Config*>(jarg1)->defaultSoundcardId[dir == DIR_SINK]);
 }
-RWC_EXPORT char* RWC_CALL CSharp_IRialtoConfig_getDefaultApplicationMixGroupId(void* jarg1) {
-  return swigString(static_cast<Config*>(jarg1)->defaultApplicationMixGroupId);
-}
 RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoConfig_getGlobalMute(void* jarg1) { return static_cast<Config*>(jarg1)->globalMute; }
 
 RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoPreferences_getScanForAsioSoundcards(void* jarg1) { return static_cast<Preferences*>(jarg1)->scanForAsio; }
 RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoPreferences_getWantToRun(void* jarg1) { return static_cast<Preferences*>(jarg1)->wantToRun; }
-RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoPreferences_isAccessControlEnabled(void* jarg1) { return static_cast<Preferences*>(jarg1)->accessControlEnabled; }
 
 RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoState_isRunning(void* jarg1) { return static_cast<StateInfo*>(jarg1)->running; }
 RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoState_isDeviceLocked(void* jarg1) { return static_cast<StateInfo*>(jarg1)->locked; }
 RWC_EXPORT int RWC_CALL CSharp_IRialtoState_getSystemError(void* jarg1) { return static_cast<StateInfo*>(jarg1)->systemError; }
-RWC_EXPORT unsigned RWC_CALL CSharp_IRialtoState_getErrorCode(void* jarg1) { return static_cast<StateInfo*>(jarg1)->errorCode; }
-RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoState_hasSystemIssue__SWIG_0(void* jarg1) { return !static_cast<StateInfo*>(jarg1)->issues.empty(); }
 RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoState_hasSystemIssue__SWIG_1(void* jarg1, int issue) {
   for (int i : static_cast<StateInfo*>(jarg1)->issues) if (i == issue) return true;
   return false;
@@ -116,8 +105,6 @@ RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoState_hasSystemIssue__SWIG_1(void* j
 
 // The licence is never activated: the stand-in has no licence server and grants nothing.
 RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoLicenseInfo_getIsActivated(void*) { return false; }
-RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoLicenseInfo_getHasLicense(void* jarg1) { return static_cast<LicenseInfo*>(jarg1)->hasLicense; }
-RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoLicenseInfo_getIsBusy(void* jarg1) { return static_cast<LicenseInfo*>(jarg1)->busy; }
 RWC_EXPORT char* RWC_CALL CSharp_IRialtoLicenseInfo_getMessage(void* jarg1) { return swigString(static_cast<LicenseInfo*>(jarg1)->message); }
 
 RWC_EXPORT char* RWC_CALL CSharp_IRialtoDomainInfo_getDomainName(void* jarg1) { return swigString(static_cast<DomainInfo*>(jarg1)->name); }
@@ -166,11 +153,8 @@ RWC_EXPORT int RWC_CALL CSharp_RialtoAudioEndpointId_type_get(void* jarg1) { ret
 RWC_EXPORT void RWC_CALL CSharp_delete_RialtoAudioEndpointId(void* jarg1) { delete static_cast<EndpointId*>(jarg1); }
 
 RWC_EXPORT char* RWC_CALL CSharp_IRialtoAudioObject_getDisplayNameUTF8(void* jarg1) { return swigString(static_cast<Endpoint*>(jarg1)->displayName); }
-RWC_EXPORT char* RWC_CALL CSharp_IRialtoAudioObject_displayName_get(void* jarg1) { return swigString(static_cast<Endpoint*>(jarg1)->displayName); }
 RWC_EXPORT void* RWC_CALL CSharp_IRialtoAudioEndpoint_endpointId_get(void* jarg1) { return new EndpointId(static_cast<Endpoint*>(jarg1)->id); }
 RWC_EXPORT char* RWC_CALL CSharp_IRialtoAudioEndpoint_iconPath_get(void* jarg1) { return swigString(static_cast<Endpoint*>(jarg1)->iconPath); }
-RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoAudioEndpoint_isLocal_get(void*) { return true; }
-RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoAudioEndpoint_isPrimary_get(void* jarg1) { return static_cast<Endpoint*>(jarg1)->isPrimary(); }
 RWC_EXPORT unsigned RWC_CALL CSharp_IRialtoAudioEndpoint_getNumChannels(void* jarg1, int dir) {
   return static_cast<Endpoint*>(jarg1)->numChannels[dir == DIR_SINK];
 }
@@ -185,16 +169,12 @@ static void* castTo(void* p, int type) {
   return e->id.type == type ? e : nullptr;
 }
 RWC_EXPORT void* RWC_CALL CSharp_IRialtoAudioEndpoint_castToApplication(void* jarg1) { return castTo(jarg1, EP_APPLICATION); }
-RWC_EXPORT void* RWC_CALL CSharp_IRialtoAudioEndpoint_castToSoundcard(void* jarg1) { return castTo(jarg1, EP_SOUNDCARD); }
-RWC_EXPORT void* RWC_CALL CSharp_IRialtoAudioEndpoint_castToMixGroup(void* jarg1) { return castTo(jarg1, EP_MIX_GROUP); }
 
 RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoLocalEndpoint_isHidden_get(void* jarg1) { return static_cast<Endpoint*>(jarg1)->hidden; }
 RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoLocalEndpoint_isPresent_get(void* jarg1) {
   SELF(Endpoint);
   return self->alive && self->present;
 }
-RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoLocalEndpoint_isSystemEndpoint_get(void* jarg1) { return static_cast<Endpoint*>(jarg1)->systemEndpoint; }
-RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoLocalEndpoint_isVirtualEndpoint_get(void* jarg1) { return static_cast<Endpoint*>(jarg1)->virtualEndpoint; }
 
 RWC_EXPORT swig_bool RWC_CALL CSharp_IRialtoApplication_isApplicationType(void* jarg1, int type) {
   return static_cast<Endpoint*>(jarg1)->applicationType == type;

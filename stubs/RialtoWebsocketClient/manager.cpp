@@ -3,20 +3,21 @@
 // the manager's messages.
 //
 // THE MANAGER STATE FILE. The setting TALVOFEN_MANAGER_STATE (environment variable) names a JSON
-// file, read at connect; without the setting the manager is an empty running system. Every key is
-// optional. Enum values are written as the names of the C# enum members.
+// file, read at connect and again whenever its modification time changes while connected: the
+// manager's state then becomes the file's content, sent to the program as at connect. Without the
+// setting the manager is an empty running system. Every key is optional. Enum values are written
+// as the names of the C# enum members.
 // {
 //   "running": true, "locked": false,             // IRialtoState.isRunning / isDeviceLocked
 //   "lockPin": "",                                // pin of the last lockDevice
 //   "systemIssues": ["INSUFFICIENT_RESOURCES"],   // RialtoSystemIssue names
 //   "systemError": "NONE", "errorCode": 0,        // RialtoSystemError name
-//   "domain": {"enrolled": false, "connected": false, "name": "", "hostname": "", "ipAddress": "",
+//   "domain": {"enrolled": false, "connected": false, "name": "",
 //              "localAccess": "NONE", "remoteAccess": "NONE"},        // RialtoDomainAccess names
 //   "interfaces": [{"index": 2, "name": "eth0", "linkUp": true}],    // available network interfaces
 //   "interface": 2,                               // the chosen one (0: none)
 //   "networkIssues": ["text"],
-//   "license": {"hasLicense": false, "busy": false, "message": "", "licenseType": "",
-//               "serialNumber": "", "url": ""},   // never activated
+//   "license": {"message": ""},                   // never activated
 //   "preferences": {"scanForAsio": false, "wantToRun": true, "accessControlEnabled": false,
 //                   "autoPublishApplications": false, "autoPublishSoundcards": false},
 //   "config": {"deviceName": "", "globalMute": false,
@@ -25,14 +26,13 @@
 //   "endpoints": [                                // local endpoints, in display order
 //     {"id": "spk", "type": "SOUNDCARD",          // SOUNDCARD, APPLICATION or MIX_GROUP
 //      "name": "Speakers", "icon": "", "hidden": false, "present": true,
-//      "system": false, "virtual": false, "error": "NONE",          // RialtoEndpointError name
+//      "error": "NONE",                           // RialtoEndpointError name
 //      "channels": {"source": 0, "sink": 2},      // channel counts per direction
 //      "public": {"source": false, "sink": false},
-//      "gain": {"sink": {"level": 1.0, "muted": false}},
 //      "soundcardType": "WASAPI",                 // ASIO: listed as an ASIO device
 //      "applicationType": "UNKNOWN", "systemSounds": false,
 //      "mixType": "SYSTEM",                       // the default application mix group: APPLICATION
-//      "mixInputs": [                             // what feeds this sink (routing, issue 6)
+//      "mixInputs": [                             // what feeds this sink (routing)
 //        {"id": "spk/0", "name": "", "channels": 2,               // channels: default the sink's
 //         "subscription": {"source": "app1",                        // source endpoint id, or none
 //                          "sourceChannels": [{"endpoint": "stagebox", "direction": "source", "index": 1}],
@@ -55,14 +55,23 @@
 #include <algorithm>
 #include <chrono>
 #include <cstdlib>
+#include <filesystem>
 #include <fstream>
 #include <set>
 #include <sstream>
 #include <stdexcept>
 #include <thread>
 
+// The state file's modification time (min() without a file).
+static std::filesystem::file_time_type stateFileTime() {
+  const char* path = std::getenv("TALVOFEN_MANAGER_STATE");
+  std::error_code ec;
+  return path && *path ? std::filesystem::last_write_time(path, ec) : std::filesystem::file_time_type::min();
+}
+
 bool Manager::load(std::string* error) {
   const char* path = std::getenv("TALVOFEN_MANAGER_STATE");
+  std::filesystem::file_time_type time = stateFileTime();
   Json::Value loaded(Json::objectValue);
   if (path && *path) {
     std::ifstream in(path);
@@ -75,12 +84,8 @@ bool Manager::load(std::string* error) {
   }
   std::lock_guard<std::mutex> lock(mutex);
   state = loaded;
+  loadedTime = time;
   return true;
-}
-
-Json::Value Manager::snapshot() {
-  std::lock_guard<std::mutex> lock(mutex);
-  return state;
 }
 
 void Manager::queueState() {
@@ -113,8 +118,7 @@ uint32_t Manager::apply(int actionType, const std::function<uint32_t(Json::Value
 // ---------------------------------------------------------------------------------------------
 bool Client::connect() {
   std::string error;
-  connectionFailed = !manager.load(&error);
-  connected = !connectionFailed;
+  connected = manager.load(&error);
   return connected;
 }
 
@@ -138,8 +142,12 @@ void Client::run() {
     {
       std::unique_lock<std::mutex> lock(manager.mutex);
       if (!manager.wake.wait_for(lock, std::chrono::seconds(1), [&] { return manager.stopping || !manager.queue.empty(); })) {
-        if (!managerHasGoneAway()) continue;
         lock.unlock();
+        if (!managerHasGoneAway()) {
+          std::string error;  // a file caught half written is read on the next check
+          if (stateFileTime() != manager.loadedTime && manager.load(&error)) manager.queueState();
+          continue;
+        }
         connected = false;
         if (delegate && delegate->disconnected) delegate->disconnected(this);
         return;
@@ -230,16 +238,13 @@ static void readEndpoint(Endpoint* e, const Json::Value& j) {
   e->iconPath = jsonString(j, "icon");
   e->hidden = jsonBool(j, "hidden", false);
   e->present = jsonBool(j, "present", true);
-  e->systemEndpoint = jsonBool(j, "system", false);
-  e->virtualEndpoint = jsonBool(j, "virtual", false);
   e->error = jsonEnum(j, "error", kEndpointErrorNames, EPERR_NONE);
-  const Json::Value& channels = jsonMember(j, "channels", Json::objectValue);
+  // A mix input's "channels" is a count, read by readMixInputs.
+  const Json::Value& channels = e->id.type == EP_MIX_INPUT ? Json::Value::nullSingleton() : jsonMember(j, "channels", Json::objectValue);
   const Json::Value& pub = jsonMember(j, "public", Json::objectValue);
-  const Json::Value& gain = jsonMember(j, "gain", Json::objectValue);
   for (int d = DIR_SOURCE; d <= DIR_SINK; d++) {
     setChannels(e, d, channels.isNull() ? 0 : readCount(channels, directionKey(d)));
     e->isPublic[d] = pub.isNull() ? false : jsonBool(pub, directionKey(d), false);
-    e->gain[d] = gain.isNull() ? Gain() : readGain(jsonMember(gain, directionKey(d), Json::objectValue));
   }
   e->mixType = jsonEnum(j, "mixType", kMixTypeNames, MIX_SYSTEM);
   e->soundcardType = jsonEnum(j, "soundcardType", kSoundcardTypeNames, SC_UNKNOWN);
@@ -253,7 +258,7 @@ static void readMixInputs(Endpoint* e, const Json::Value& j) {
   unsigned index = 0;
   for (const Json::Value& mj : inputs) {
     if (!mj.isObject()) throw std::runtime_error("malformed message: mixInputs must hold objects");
-    std::string id = jsonString(mj, "id", e->id.id + "/" + std::to_string(index));
+    std::string id = jsonString(mj, "id", e->id.id + "/" + std::to_string(index++));
     Endpoint* m = nullptr;
     for (auto& x : e->mixInputs) if (x->id.id == id) m = x.get();
     if (!m) {
@@ -266,14 +271,12 @@ static void readMixInputs(Endpoint* e, const Json::Value& j) {
     unsigned n = mj.isMember("channels") ? readCount(mj, "channels") : e->numChannels[DIR_SINK];
     setChannels(m, DIR_SINK, n);
     setChannels(m, DIR_SOURCE, 0);
-    m->mixInputIndex = index++;
     const Json::Value& s = jsonMember(mj, "subscription", Json::objectValue);
     m->subscribed = !s.isNull();
     if (!m->subscribed) continue;
     if (!m->subscription) m->subscription = std::make_unique<EndpointSubscription>();
     EndpointSubscription& sub = *m->subscription;
     sub.sink = m;
-    sub.json = s;
     sub.sourceId = EndpointId{jsonString(s, "source"), EP_NONE};
     sub.hasSourceChannels = s.isMember("sourceChannels");
     sub.sourceChannels = readDescriptors(jsonMember(s, "sourceChannels", Json::arrayValue));
@@ -296,7 +299,6 @@ static void linkSubscriptions(Model& model, Endpoint* e) {
     while (sub.channelSubscriptions.size() < n) sub.channelSubscriptions.push_back(std::make_unique<ChannelSubscription>());
     for (unsigned k = 0; k < n; k++) {
       sub.channelSubscriptions[k]->source = sources[k];
-      sub.channelSubscriptions[k]->sink = m->channels[DIR_SINK][k]->descriptor;
     }
     sub.numChannelSubscriptions = n;
   }
@@ -361,17 +363,11 @@ void Model::handleMessage(const Json::Value& message) {
   st.systemError = jsonEnum(s, "systemError", kSystemErrorNames, 0);
   st.errorCode = unsigned(jsonNumber(s, "errorCode", 0));
   DomainInfo dom{jsonBool(stateDomain, "enrolled", false), jsonBool(stateDomain, "connected", false),
-                 jsonString(stateDomain, "name"), jsonString(stateDomain, "hostname"),
-                 jsonString(stateDomain, "ipAddress"),
+                 jsonString(stateDomain, "name"),
                  jsonEnum(stateDomain, "localAccess", kDomainAccessNames, 0),
                  jsonEnum(stateDomain, "remoteAccess", kDomainAccessNames, 0)};
-  LicenseInfo li{jsonBool(lic, "hasLicense", false), jsonBool(lic, "busy", false),
-                 jsonString(lic, "message"), jsonString(lic, "licenseType"),
-                 jsonString(lic, "serialNumber"), jsonString(lic, "url")};
-  Preferences pr{jsonBool(prefs, "scanForAsio", false), jsonBool(prefs, "wantToRun", true),
-                 jsonBool(prefs, "accessControlEnabled", false),
-                 jsonBool(prefs, "autoPublishApplications", false),
-                 jsonBool(prefs, "autoPublishSoundcards", false)};
+  LicenseInfo li{jsonString(lic, "message")};
+  Preferences pr{jsonBool(prefs, "scanForAsio", false), jsonBool(prefs, "wantToRun", true)};
   const Json::Value& defaults = jsonMember(conf, "defaultSoundcards", Json::objectValue);
   Config cf;
   cf.deviceName = jsonString(conf, "deviceName");

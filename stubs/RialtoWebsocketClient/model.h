@@ -32,12 +32,12 @@
 //   and PTP_DEFAULT_CLOCK_SUBDOMAIN_get constants.
 // - viewmodels.cpp: ViaEndpointsViewModel*(Items, _Item), IViaEndpointsViewModelDelegate_*,
 //   EndpointStatus_*, ViaSystemViewModel_*, IViaSystemViewModelDelegate_*, ViaAccessControlQuery_*,
-//   ViaSettingsViewModel_*, IViaSettingsViewModelDelegate_*, ViaViewModelPreferences_*, RIALTO_KEY_*_get.
+//   ViaSettingsViewModel_*, IViaSettingsViewModelDelegate_*, ViaViewModelPreferences_*.
 // - network.cpp: RDSwigHelper_*, RDDevices_*, RDDevice_*, RDChannelGroup(List)_*, RDChannelIdList_*,
 //   RDChannelList_*.
-// - routing.cpp (issue 6): IRialtoUserActions_*, ViaSubscriptionHelper_*, ViaSinkViewModel_*,
+// - routing.cpp: IRialtoUserActions_*, ViaSubscriptionHelper_*, ViaSinkViewModel_*,
 //   IViaSinkViewModelDelegate_*, IRialtoMixInput_*, IRialtoEndpointSubscription_*,
-//   IRialtoChannelSubscription_*, IRialtoPrimaryEndpoint_* other than the two above, RialtoAudioGain_*,
+//   IRialtoPrimaryEndpoint_* other than the two above, RialtoAudioGain_*,
 //   RialtoAudioChannelDescriptors_*, RialtoMixInputs_*, RialtoEndpointSubscriptions_*,
 //   RialtoChannelSubscriptions_*, SubscriptionStatus_*, SubscriptionDisplayInfos_*,
 //   RialtoLicenseActivationInfo_* (activation always refused).
@@ -48,6 +48,7 @@
 #include <condition_variable>
 #include <cstdint>
 #include <deque>
+#include <filesystem>
 #include <functional>
 #include <map>
 #include <memory>
@@ -156,7 +157,7 @@ struct Channel {               // IRialtoAudioChannel / IRialtoLocalChannel
   ChannelDescriptor descriptor;
 };
 struct ChannelSubscription {   // IRialtoChannelSubscription: one source channel feeding one sink channel
-  ChannelDescriptor source, sink;
+  ChannelDescriptor source;
 };
 struct EndpointSubscription {  // IRialtoEndpointSubscription: what feeds one mix input
   Endpoint* sink = nullptr;              // the mix input it belongs to
@@ -167,18 +168,16 @@ struct EndpointSubscription {  // IRialtoEndpointSubscription: what feeds one mi
   std::vector<std::unique_ptr<ChannelSubscription>> channelSubscriptions;  // grow-only
   unsigned numChannelSubscriptions = 0;  // current ones: source channel k -> mix input channel k
   Gain gain;
-  Json::Value json;                      // the "subscription" object as received
 };
 
 struct Endpoint {
   EndpointId id;
   bool alive = true;                     // false once it left the state (object kept)
   std::string displayName, iconPath;
-  bool hidden = false, present = true, systemEndpoint = false, virtualEndpoint = false;
+  bool hidden = false, present = true;
   unsigned numChannels[2] = {0, 0};                       // per Direction
   std::vector<std::unique_ptr<Channel>> channels[2];      // grow-only; first numChannels valid
   bool isPublic[2] = {false, false};
-  Gain gain[2];
   int error = EPERR_NONE;                // EndpointError, for ViaEndpointsViewModel::getEndpointStatus
   // Primaries (application, soundcard, mix group)
   int mixType = MIX_SYSTEM;
@@ -188,7 +187,6 @@ struct Endpoint {
   std::vector<std::unique_ptr<Endpoint>> mixInputs;       // grow-only, matched by id; see alive
   // Mix inputs (type EP_MIX_INPUT)
   Endpoint* parent = nullptr;            // the primary the mix input belongs to
-  unsigned mixInputIndex = 0;
   std::unique_ptr<EndpointSubscription> subscription;     // kept; valid while subscribed
   bool subscribed = false;
   Json::Value json;                      // this endpoint's object as received (extra fields)
@@ -205,17 +203,17 @@ struct AccessControlQuery {  // RialtoAccessControlQuery / ViaAccessControlQuery
   bool active = true;
 };
 struct StateInfo { bool running = true, locked = false; std::vector<int> issues; int systemError = 0; unsigned errorCode = 0; };  // IRialtoState
-struct DomainInfo { bool enrolled = false, connected = false; std::string name, hostname, ipAddress; int localAccess = 0, remoteAccess = 0; };  // IRialtoDomainInfo
-struct LicenseInfo { bool hasLicense = false, busy = false; std::string message, licenseType, serialNumber, url; };  // IRialtoLicenseInfo (never activated)
-struct Preferences { bool scanForAsio = false, wantToRun = true, accessControlEnabled = false, autoPublishApplications = false, autoPublishSoundcards = false; };  // IRialtoPreferences
+struct DomainInfo { bool enrolled = false, connected = false; std::string name; int localAccess = 0, remoteAccess = 0; };  // IRialtoDomainInfo
+struct LicenseInfo { std::string message; };  // IRialtoLicenseInfo (never activated)
+struct Preferences { bool scanForAsio = false, wantToRun = true; };  // IRialtoPreferences
 struct Config {  // IRialtoConfig
   std::string deviceName, defaultApplicationMixGroupId, defaultSoundcardId[2];
   bool globalMute = false;
 };
 
 // ---------------------------------------------------------------------------------------------
-// Change notification. Model and RDDevices are Observables; view models, model listeners and
-// H6's ViaSinkViewModel hold Observer members. An Observer unregisters itself when destroyed; an
+// Change notification. Model and RDDevices are Observables; view models (ViaSinkViewModel too)
+// and model listeners hold Observer members. An Observer unregisters itself when destroyed; an
 // Observable detaches its observers when destroyed (observer.source becomes null), so the object
 // destroyed first (client or view model) never leaves a dangling pointer behind.
 // A view model, e.g.:
@@ -271,7 +269,7 @@ class Model : public Observable {
 
   Client* client;
   bool received = false;    // a message has been applied
-  Json::Value last;         // the last state applied (H6 may read fields it owns)
+  Json::Value last;         // the last state applied
   Config config;
   Preferences preferences;
   StateInfo state;
@@ -294,7 +292,6 @@ class Manager {
   // (0 = success). Queues the new state as a message, then
   // clientReceivedResponse(actionType, code ? USER_UNKNOWN : USER_SUCCESS, code). Returns the code.
   uint32_t apply(int actionType, const std::function<uint32_t(Json::Value& state)>& change);
-  Json::Value snapshot();         // copy of the state, under the lock
   void queueState();              // queues the current state as a message
 
   struct Outgoing { bool isResponse = false; Json::Value message; int action = 0, error = 0; uint32_t code = 0; };
@@ -303,6 +300,7 @@ class Manager {
   std::deque<Outgoing> queue;
   bool stopping = false;
   Json::Value state{Json::objectValue};
+  std::filesystem::file_time_type loadedTime;  // the state file's modification time when last read
 };
 
 // IRialtoUserActions: the actions (routing.cpp) go through manager.apply, e.g.
@@ -323,14 +321,15 @@ struct ClientDelegate {
 class Client {
  public:
   Client() : model(this), actions{this} {}
-  bool connect();     // loads the manager's state; false (and connectionFailed) when unreadable
-  void run();         // clientConnected, state message, then queued messages until disconnect()
+  bool connect();     // loads the manager's state; false when unreadable
+  void run();         // clientConnected, state message, then queued messages (and the state again
+                      // when its file changes) until disconnect()
   void disconnect();  // makes run() return
   Manager manager;
   Model model;
   UserActions actions;
   ClientDelegate* delegate = nullptr;
-  bool connected = false, connectionFailed = false;
+  bool connected = false;
 };
 inline Manager& UserActions::manager() const { return client->manager; }
 inline Model& UserActions::model() const { return client->model; }
@@ -350,7 +349,6 @@ struct RDDevice {
   unsigned interfaceIndex = 0;                               // 0: on every interface
   std::vector<std::string> channels[2];                      // names, per RD_TX / RD_RX; id = index + 1
   std::vector<std::shared_ptr<RDChannelGroup>> groups[2];    // per RD_TX / RD_RX
-  Json::Value json;
 };
 class RDDevices : public Observable {  // notifies with an empty ChangeSet when the device list changes
  public:
@@ -358,7 +356,6 @@ class RDDevices : public Observable {  // notifies with an empty ChangeSet when 
   void stopBrowsing();
   std::vector<std::shared_ptr<RDDevice>> list();  // devices found, state-file order
   std::mutex mutex;
-  unsigned browsingIndex = 0;
   std::vector<std::shared_ptr<RDDevice>> devices;
   std::shared_ptr<RDDevice> find(const std::string& name);  // among the devices found
 };

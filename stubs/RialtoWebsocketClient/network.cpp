@@ -16,7 +16,6 @@ std::vector<std::shared_ptr<RDDevice>> readNetworkDevices(const Json::Value& sta
   for (const Json::Value& j : jsonMember(state, "networkDevices", Json::arrayValue)) {
     if (!j.isObject()) throw std::runtime_error("malformed message: networkDevices must hold objects");
     auto d = std::make_shared<RDDevice>();
-    d->json = j;
     d->name = jsonString(j, "name");
     d->displayName = jsonString(j, "displayName", d->name);
     d->iconUrl = jsonString(j, "icon");
@@ -61,7 +60,6 @@ void RDDevices::startBrowsingOnInterface(unsigned index) {
   }
   {
     std::lock_guard<std::mutex> lock(mutex);
-    browsingIndex = index;
     devices = found;
   }
   notify(ChangeSet());
@@ -72,7 +70,6 @@ void RDDevices::stopBrowsing() {
   {
     std::lock_guard<std::mutex> lock(mutex);
     had = !devices.empty();
-    browsingIndex = 0;
     devices.clear();
   }
   if (had) notify(ChangeSet());
@@ -116,7 +113,6 @@ RWC_EXPORT void RWC_CALL CSharp_delete_RDDevice(void* jarg1) { delete static_cas
 RWC_EXPORT char* RWC_CALL CSharp_RDDevice_getName(void* jarg1) { return swigString(DEV->name); }
 RWC_EXPORT char* RWC_CALL CSharp_RDDevice_getDisplayName(void* jarg1) { return swigString(DEV->displayName); }
 RWC_EXPORT swig_bool RWC_CALL CSharp_RDDevice_isViaDevice(void* jarg1) { return DEV->via; }
-RWC_EXPORT swig_bool RWC_CALL CSharp_RDDevice_isDanteDevice(void* jarg1) { return !DEV->via; }
 RWC_EXPORT swig_bool RWC_CALL CSharp_RDDevice_isLocked(void* jarg1) { return DEV->locked; }
 RWC_EXPORT swig_bool RWC_CALL CSharp_RDDevice_didConnectionFail(void* jarg1) { return DEV->connectionFailed; }
 RWC_EXPORT void* RWC_CALL CSharp_RDDevice_getChannels(void* jarg1, int dir) {

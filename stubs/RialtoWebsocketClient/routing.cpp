@@ -432,10 +432,9 @@ RWC_EXPORT void* RWC_CALL CSharp_SubscriptionDisplayInfos_getitem(void* jarg1, i
 RWC_EXPORT void RWC_CALL CSharp_delete_SubscriptionDisplayInfos(void* jarg1) { delete static_cast<std::vector<DisplayInfo>*>(jarg1); }
 
 // ---- subscriptions in the model -----------------------------------------------------------------
-// RialtoChannelSubscriptions: the channel subscriptions, with whether each source channel can be
+// RialtoChannelSubscriptions: whether each source channel of the channel subscriptions can be
 // received when the list was made.
 struct ChannelSubscriptionList {
-  std::vector<ChannelSubscription*> items;
   std::vector<bool> available;
 };
 struct SubscriptionStatus { int state; std::string message; };
@@ -469,7 +468,6 @@ RWC_EXPORT void* RWC_CALL CSharp_IRialtoEndpointSubscription_getChannelSubscript
     Endpoint* e = m ? m->findEndpoint(c->source.endpointId) : nullptr;
     bool ok = e && carries(*e, c->source.index);
     for (auto& dev : network) ok = ok || (dev->name == c->source.endpointId && carries(*dev, c->source.index));
-    list->items.push_back(c);
     list->available.push_back(ok);
   }
   return list;

@@ -125,17 +125,17 @@ std::vector<Item> EndpointsViewModel::items() const {
   return result;
 }
 
-struct EndpointStatus { int error; std::string message, longMessage; };
+struct EndpointStatus { int error; std::string longMessage; };
 
 static EndpointStatus* endpointStatus(const Endpoint* e) {
-  static const char* messages[][2] = {
-      {"", ""},
-      {"Insufficient resources", "There are not enough system resources to run this device."},
-      {"In exclusive use", "Another application has exclusive use of this device."},
-      {"Failed to start", "The device could not be started."},
-      {"Invalid buffer size", "The buffer size set for this ASIO device is not supported."}};
+  static const char* messages[] = {
+      "",
+      "There are not enough system resources to run this device.",
+      "Another application has exclusive use of this device.",
+      "The device could not be started.",
+      "The buffer size set for this ASIO device is not supported."};
   int error = e && e->error >= 0 && e->error <= EPERR_ASIO_INVALID_BUFFER_SIZE ? e->error : EPERR_NONE;
-  return new EndpointStatus{error, messages[error][0], messages[error][1]};
+  return new EndpointStatus{error, messages[error]};
 }
 
 // ---- ViaEndpointsViewModel ------------------------------------------------------------------
@@ -180,7 +180,6 @@ RWC_EXPORT void* RWC_CALL CSharp_ViaEndpointsViewModelItems_getitem(void* jarg1,
 RWC_EXPORT void RWC_CALL CSharp_delete_ViaEndpointsViewModelItems(void* jarg1) { delete static_cast<std::vector<Item>*>(jarg1); }
 
 #define ITEM static_cast<Item*>(jarg1)
-RWC_EXPORT void RWC_CALL CSharp_delete_ViaEndpointsViewModel_Item(void* jarg1) { delete ITEM; }
 RWC_EXPORT char* RWC_CALL CSharp_ViaEndpointsViewModel_Item_title_get(void* jarg1) { return swigString(ITEM->title); }
 RWC_EXPORT char* RWC_CALL CSharp_ViaEndpointsViewModel_Item_getTitleUTF8(void* jarg1) { return swigString(ITEM->title); }
 RWC_EXPORT int RWC_CALL CSharp_ViaEndpointsViewModel_Item_direction_get(void* jarg1) { return ITEM->direction; }
@@ -204,7 +203,6 @@ RWC_EXPORT void RWC_CALL CSharp_IViaEndpointsViewModelDelegate_director_connect(
 }
 
 RWC_EXPORT int RWC_CALL CSharp_EndpointStatus_getEndpointError(void* jarg1) { return static_cast<EndpointStatus*>(jarg1)->error; }
-RWC_EXPORT char* RWC_CALL CSharp_EndpointStatus_getEndpointErrorMsg(void* jarg1) { return swigString(static_cast<EndpointStatus*>(jarg1)->message); }
 RWC_EXPORT char* RWC_CALL CSharp_EndpointStatus_getEndpointErrorLongMsg(void* jarg1) { return swigString(static_cast<EndpointStatus*>(jarg1)->longMessage); }
 RWC_EXPORT void RWC_CALL CSharp_delete_EndpointStatus(void* jarg1) { delete static_cast<EndpointStatus*>(jarg1); }
 
@@ -377,7 +375,6 @@ RWC_EXPORT int RWC_CALL CSharp_ViaAccessControlQuery_getDirection(void* jarg1) {
 RWC_EXPORT char* RWC_CALL CSharp_ViaAccessControlQuery_getControllerName(void* jarg1) { return swigString(QUERY->controllerName); }
 RWC_EXPORT char* RWC_CALL CSharp_ViaAccessControlQuery_getDeviceName(void* jarg1) { return swigString(QUERY->deviceName); }
 RWC_EXPORT char* RWC_CALL CSharp_ViaAccessControlQuery_getEndpointNameUTF8(void* jarg1) { return swigString(QUERY->endpointName); }
-RWC_EXPORT char* RWC_CALL CSharp_ViaAccessControlQuery_getEndpointName(void* jarg1) { return swigString(QUERY->endpointName); }
 
 // ---- ViaSettingsViewModel -------------------------------------------------------------------
 struct SettingsDelegate { ViewModelCallback settingsNeedUpdate = nullptr, licenseFlowNeedsUpdate = nullptr; };
@@ -411,11 +408,6 @@ static const char* kShowHidden = "showHiddenDevices";
 static const char* kShowFirstRun = "showFirstRunGraphic";
 static const char* kShowLockWarning = "showLockWarningSubscription";
 static const char* kShowAsioWarning = "showAsioWarningWindow";
-RWC_EXPORT char* RWC_CALL CSharp_RIALTO_KEY_PREFERENCES_get() { return swigString(kPreferencesKey); }
-RWC_EXPORT char* RWC_CALL CSharp_RIALTO_KEY_SHOW_HIDDEN_DEVICES_get() { return swigString(kShowHidden); }
-RWC_EXPORT char* RWC_CALL CSharp_RIALTO_KEY_SHOW_FIRST_RUN_GRAPHIC_get() { return swigString(kShowFirstRun); }
-RWC_EXPORT char* RWC_CALL CSharp_RIALTO_KEY_SHOW_LOCK_WARNING_SUBSCRIPTION_get() { return swigString(kShowLockWarning); }
-RWC_EXPORT char* RWC_CALL CSharp_RIALTO_KEY_SHOW_ASIO_WARNING_WINDOW_get() { return swigString(kShowAsioWarning); }
 class ViewModelPreferences {
  public:
   explicit ViewModelPreferences(const std::string& folder) : path(std::filesystem::path(folder) / "preferences.json") {
@@ -450,5 +442,4 @@ RWC_EXPORT swig_bool RWC_CALL CSharp_ViaViewModelPreferences_getShowFirstRunGrap
 RWC_EXPORT void RWC_CALL CSharp_ViaViewModelPreferences_setShowFirstRunGraphic(void* jarg1, swig_bool v) { PREFS->set(kShowFirstRun, v); }
 RWC_EXPORT swig_bool RWC_CALL CSharp_ViaViewModelPreferences_getShowLockSubscriptionWarningGraphic(void* jarg1) { return PREFS->get(kShowLockWarning); }
 RWC_EXPORT void RWC_CALL CSharp_ViaViewModelPreferences_setShowLockSubscriptionWarningGraphic(void* jarg1, swig_bool v) { PREFS->set(kShowLockWarning, v); }
-RWC_EXPORT swig_bool RWC_CALL CSharp_ViaViewModelPreferences_getShowAsioWarningWindow(void* jarg1) { return PREFS->get(kShowAsioWarning); }
 RWC_EXPORT void RWC_CALL CSharp_ViaViewModelPreferences_setShowAsioWarningWindow(void* jarg1, swig_bool v) { PREFS->set(kShowAsioWarning, v); }

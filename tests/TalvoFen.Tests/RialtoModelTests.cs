@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace TalvoFen.Tests
@@ -136,6 +137,28 @@ namespace TalvoFen.Tests
             IRialtoWebsocketClient again = RialtoWebsocketClient.createRialtoWebsocketClient();
             Assert.False(again.connect());
             RialtoWebsocketClient.destroyRialtoWebsocketClient(again);
+        }
+
+        // endpointcontrol shows its ErrorWindow when a listed device goes into error while running.
+        [Fact]
+        public void RewrittenStateFileReachesTheProgram()
+        {
+            const string state = "{'endpoints': [{'id': 'spk', 'type': 'SOUNDCARD', 'name': 'Speakers', 'channels': {'sink': 2}}]}";
+            Connect(state);
+            var d = new EndpointsDelegate();
+            ViaEndpointsViewModel sinks = ViewModel(RialtoAudioDirection.SINK, null, d);
+            IRialtoPrimaryEndpoint spk = sinks.getItems().First().children.First().endpoint;
+            Assert.Equal(RialtoEndpointError.NONE, ViaEndpointsViewModel.getEndpointStatus(spk, RialtoAudioDirection.SINK).getEndpointError());
+
+            string path = Path.Combine(dir, "state.json");
+            File.WriteAllText(path, state.Replace("'channels'", "'error': 'INSUFFICIENT_RESOURCES', 'channels'").Replace('\'', '"'));
+            // A later time, as an edit a moment later has; the file system's clock may not have ticked yet.
+            File.SetLastWriteTimeUtc(path, DateTime.UtcNow.AddSeconds(1));
+
+            Assert.True(clientDelegate.Handled.Wait(5000));
+            Assert.Equal(RialtoEndpointError.INSUFFICIENT_RESOURCES, ViaEndpointsViewModel.getEndpointStatus(spk, RialtoAudioDirection.SINK).getEndpointError());
+            Assert.Equal(1, d.Updates);
+            GC.KeepAlive(d);
         }
 
         [Fact]

@@ -135,7 +135,7 @@ namespace TalvoFen.Tests
         [Fact]
         public void MixInputGainAndMuteAreSet()
         {
-            Connect("{'endpoints': [" + Endpoints.Replace("'sink': 2}}", "'sink': 2}, 'mixInputs': [{'subscription': {'source': 'player'}}]}") + "]}");
+            Connect("{'endpoints': [" + Endpoints.Replace("'sink': 2}}", "'sink': 2}, 'mixInputs': [{'channels': 2, 'subscription': {'source': 'player'}}]}") + "]}");
             IRialtoPrimaryEndpoint spk = Item(RialtoAudioDirection.SINK, "spk").endpoint;
             IRialtoEndpointSubscription sub = First(spk);
 
