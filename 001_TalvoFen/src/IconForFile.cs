@@ -24,11 +24,11 @@ namespace TalvoFen
             }
 
             Bitmap bitmap;
-            // Returns zero when the file holds no icon at that index, so that case falls to
-            // reading the file as an image.
+            // Returns zero when the file holds no icon at that index, and 1 when it is no
+            // executable, library or icon file; both cases fall to reading the file as an image.
             IntPtr iconIntPtr = ExtractIconA(Process.GetCurrentProcess().Handle, inputPath.ToString(), resourceId);
 
-            if (iconIntPtr == IntPtr.Zero)
+            if (iconIntPtr == IntPtr.Zero || iconIntPtr == (IntPtr)1)
             {
                 // no Shell icon in file, get bitmap contents instead
                 try
@@ -46,9 +46,11 @@ namespace TalvoFen
                     Graphics graphics = Graphics.FromImage(retbitmap);
                     // The opaque fill goes first so transparent pixels in the source show this
                     // colour instead of staying clear.
-                    graphics.FillRectangle(new SolidBrush(Color.FromArgb(255, 0, 120, 215)), 0, 0, retbitmap.Width, retbitmap.Height);
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(255, 0, 120, 215))) graphics.FillRectangle(brush, 0, 0, retbitmap.Width, retbitmap.Height);
                     graphics.CompositingMode = CompositingMode.SourceOver;
                     graphics.DrawImage(bitmap, new Point(0, 0));
+                    graphics.Dispose();
+                    bitmap.Dispose();
 
                     bitmap = retbitmap;
                 }

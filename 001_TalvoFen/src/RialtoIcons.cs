@@ -45,19 +45,21 @@ namespace TalvoFen
                     if (arg1.StartsWith(@"C:\Windows\System32", System.StringComparison.OrdinalIgnoreCase))
                     {
                         // Rebuilds the path under Sysnative by dropping the fixed prefix, which
-                        // keeps the separator that follows it. The path is passed on with %windir%
-                        // still in it.
-                        arg1 = "%windir%\\Sysnative\\" + arg1.Substring("C:\\Windows\\System32".Length);
+                        // keeps the separator that follows it, and expands %windir%.
+                        arg1 = System.Environment.ExpandEnvironmentVariables("%windir%\\Sysnative\\" + arg1.Substring("C:\\Windows\\System32".Length));
 
                         var bitmap1 = TalvoFen.IconForFile.iconBmpForFilePath(arg1.ToString(), arg2);
 
-                        System.IO.MemoryStream ms1 = new System.IO.MemoryStream();
-                        bitmap1.Save(ms1, ImageFormat.Png);
-                        byte[] bitmapBytes1 = ms1.ToArray();
+                        if (bitmap1 != null)
+                        {
+                            System.IO.MemoryStream ms1 = new System.IO.MemoryStream();
+                            bitmap1.Save(ms1, ImageFormat.Png);
+                            byte[] bitmapBytes1 = ms1.ToArray();
 
-                        System.IO.File.WriteAllBytes(arg3, bitmapBytes1);
+                            System.IO.File.WriteAllBytes(arg3, bitmapBytes1);
 
-                        return 0;
+                            return 0;
+                        }
                     }
 
                     // Stock system icon, used when neither the file nor the Sysnative path gives

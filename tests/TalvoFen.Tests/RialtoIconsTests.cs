@@ -41,6 +41,20 @@ namespace TalvoFen.Tests
         }
 
         [Fact]
+        public void SystemFolderPathIsRetriedUnderSysnative()
+        {
+            // Run sets windir to <dir>/w, so the retry's "%windir%\Sysnative\\icon.png" is this one file name here.
+            byte[] red = { 255, 0, 0, 255 };
+            File.WriteAllBytes(Path.Combine(dir, @"w\Sysnative\\icon.png"), WritePng(1, 1, new[] { red }));
+            string output = Path.Combine(dir, "out.png");
+
+            var (code, _) = Run(@"C:\Windows\System32\icon.png", "0", output);
+
+            Assert.Equal(0, code);
+            Assert.Equal(red, ReadPng(File.ReadAllBytes(output), out _, out _)[0]);
+        }
+
+        [Fact]
         public void MissingArgumentsPrintUsage()
         {
             var (code, stdout) = Run("in.png", "0");
@@ -67,6 +81,7 @@ namespace TalvoFen.Tests
         private (int, string) Run(params string[] args)
         {
             var info = new ProcessStartInfo("mono") { RedirectStandardOutput = true, WorkingDirectory = dir };
+            info.Environment["windir"] = Path.Combine(dir, "w");
             info.ArgumentList.Add(Exe);
             foreach (string arg in args)
             {
