@@ -84,17 +84,17 @@ public class IRialtoPrimaryEndpoint : IRialtoLocalEndpoint {
   public RialtoMixInputs mixInputs {
     get {
       IntPtr cPtr = RialtoWebsocketClientPINVOKE.IRialtoPrimaryEndpoint_mixInputs_get(swigCPtr);
-      // The collection is wrapped as owned, so disposing it frees native memory; null is returned
-      // when native code has no collection.
-      return (cPtr == IntPtr.Zero) ? null : new RialtoMixInputs(cPtr, true);
+      // The collection is the endpoint's own member, so the wrapper does not own it and must not
+      // be used after this endpoint is disposed; null is returned when native code has no collection.
+      return (cPtr == IntPtr.Zero) ? null : new RialtoMixInputs(cPtr, false);
     } 
   }
 
   public RialtoEndpointSubscriptions mixInputSubscriptions {
     get {
       IntPtr cPtr = RialtoWebsocketClientPINVOKE.IRialtoPrimaryEndpoint_mixInputSubscriptions_get(swigCPtr);
-      // Owned the same way as mixInputs, and null when native code returns no pointer.
-      return (cPtr == IntPtr.Zero) ? null : new RialtoEndpointSubscriptions(cPtr, true);
+      // Held by the endpoint the same way as mixInputs, and null when native code returns no pointer.
+      return (cPtr == IntPtr.Zero) ? null : new RialtoEndpointSubscriptions(cPtr, false);
     } 
   }
 

@@ -185,6 +185,8 @@ struct Endpoint {
   int applicationType = APP_UNKNOWN;
   bool systemSounds = false;
   std::vector<std::unique_ptr<Endpoint>> mixInputs;       // grow-only, matched by id; see alive
+  std::vector<Endpoint*> mixInputsMember;                 // the members IRialtoPrimaryEndpoint's mixInputs and
+  std::vector<EndpointSubscription*> mixInputSubscriptionsMember;  // mixInputSubscriptions hand out; set at each read
   // Mix inputs (type EP_MIX_INPUT)
   Endpoint* parent = nullptr;            // the primary the mix input belongs to
   std::unique_ptr<EndpointSubscription> subscription;     // kept; valid while subscribed

@@ -488,10 +488,12 @@ RWC_EXPORT void RWC_CALL CSharp_delete_SubscriptionStatus(void* jarg1) { delete 
 
 #define PRIMARY static_cast<Endpoint*>(jarg1)
 RWC_EXPORT void* RWC_CALL CSharp_IRialtoPrimaryEndpoint_mixInputs_get(void* jarg1) {
-  return new std::vector<Endpoint*>(PRIMARY->alive ? PRIMARY->liveMixInputs() : std::vector<Endpoint*>());
+  PRIMARY->mixInputsMember = PRIMARY->alive ? PRIMARY->liveMixInputs() : std::vector<Endpoint*>();
+  return &PRIMARY->mixInputsMember;
 }
 RWC_EXPORT void* RWC_CALL CSharp_IRialtoPrimaryEndpoint_mixInputSubscriptions_get(void* jarg1) {
-  return new std::vector<EndpointSubscription*>(subscriptionsOf(PRIMARY));
+  PRIMARY->mixInputSubscriptionsMember = subscriptionsOf(PRIMARY);
+  return &PRIMARY->mixInputSubscriptionsMember;
 }
 // The sinks that receive from this endpoint.
 RWC_EXPORT void* RWC_CALL CSharp_IRialtoPrimaryEndpoint_getDestinations(void* jarg1) {
@@ -513,7 +515,6 @@ RWC_EXPORT void* RWC_CALL CSharp_RialtoMixInputs_getitem(void* jarg1, int index)
   auto& v = *static_cast<std::vector<Endpoint*>*>(jarg1);
   return badIndex(v, index) ? nullptr : v[index];
 }
-RWC_EXPORT void RWC_CALL CSharp_delete_RialtoMixInputs(void* jarg1) { delete static_cast<std::vector<Endpoint*>*>(jarg1); }
 RWC_EXPORT unsigned RWC_CALL CSharp_RialtoEndpointSubscriptions_size(void* jarg1) {
   return unsigned(static_cast<std::vector<EndpointSubscription*>*>(jarg1)->size());
 }
@@ -521,7 +522,6 @@ RWC_EXPORT void* RWC_CALL CSharp_RialtoEndpointSubscriptions_getitem(void* jarg1
   auto& v = *static_cast<std::vector<EndpointSubscription*>*>(jarg1);
   return badIndex(v, index) ? nullptr : v[index];
 }
-RWC_EXPORT void RWC_CALL CSharp_delete_RialtoEndpointSubscriptions(void* jarg1) { delete static_cast<std::vector<EndpointSubscription*>*>(jarg1); }
 
 RWC_EXPORT void* RWC_CALL CSharp_new_RialtoAudioChannelDescriptors(void* other) {
   return swigNullArg(other, "RialtoAudioChannelDescriptors") ? nullptr : new ChannelDescriptors(*static_cast<ChannelDescriptors*>(other));

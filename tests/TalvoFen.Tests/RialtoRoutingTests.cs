@@ -142,6 +142,10 @@ namespace TalvoFen.Tests
             client.getActions().setMixInputSubscriptionGain(((IRialtoAudioEndpoint)sub.getSink()).endpointId.id, new RialtoAudioGain(0.25f, true));
 
             Assert.Equal((RialtoModelUserActionType.SET_MIX_INPUT_SUBSCRIPTION_GAIN, RialtoUserError.SUCCESS), Response());
+            // The collections are the endpoint's own: letting go of a read leaves them in place.
+            spk.mixInputs.Dispose();
+            spk.mixInputSubscriptions.Dispose();
+            Assert.Single(spk.mixInputSubscriptions);
             foreach (IRialtoMixInput mix in spk.mixInputs)
             {
                 RialtoAudioGain gain = mix.getSubscription().getGain();
