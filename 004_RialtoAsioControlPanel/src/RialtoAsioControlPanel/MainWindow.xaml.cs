@@ -112,6 +112,12 @@ namespace RialtoAsioControlPanel
           {
             channelCountCombo.SelectedIndex = SIXTEEN_CHANNELS_INDEX;
           }
+
+          // Any other sample rate keeps the window's default of 48000.
+          if (settings.SampleRate == 44100)
+          {
+            cboSampleRate.SelectedIndex = 0;
+          }
         }
         catch (Exception)
         {
