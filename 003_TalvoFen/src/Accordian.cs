@@ -47,7 +47,9 @@ public partial class Accordian : UserControl, IComponentConnector
 	{
 		get
 		{
-			return lblTitle.Content.ToString().Replace(headerText, "");
+			string prefix = headerText + " - ";
+			string content = Convert.ToString(lblTitle.Content);
+			return content.StartsWith(prefix) ? content.Substring(prefix.Length) : "";
 		}
 		set
 		{

@@ -309,6 +309,8 @@ namespace TalvoFen
         /// </summary>
         public void SetCursor(System.Windows.Input.Cursor c)
         {
+            // A newer cursor cancels a pending revert to the arrow.
+            cursorTimeoutTimer?.Dispose();
             this.Cursor = c;
             if (c == System.Windows.Input.Cursors.AppStarting)
             {
@@ -383,6 +385,8 @@ namespace TalvoFen
         private static EndpointToIconBmpConverter conv;
         private System.Reflection.Assembly thisExe;
         private Dictionary<string, ImageSource> dictOfKnownImages = new Dictionary<string, ImageSource>();
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
         private EndpointToIconBmpConverter()
         {
             this.thisExe = System.Reflection.Assembly.GetExecutingAssembly();
@@ -440,8 +444,8 @@ namespace TalvoFen
                 {
                     // Substring(19) drops the exact length of "C:\Windows\System32", keeping the
                     // leading backslash. For example "C:\Windows\System32\a.dll,3" becomes
-                    // "%windir%\Sysnative\\a.dll,3".
-                    string sysNativePath = @"%windir%\Sysnative\" + path.Substring(19);
+                    // "%windir%\Sysnative\\a.dll,3", with %windir% expanded.
+                    string sysNativePath = System.Environment.ExpandEnvironmentVariables(@"%windir%\Sysnative\" + path.Substring(19));
                     if (sysNativePath.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                     {
                         int iconNum = 0;
@@ -464,12 +468,15 @@ namespace TalvoFen
                 
             }
             // CreateBitmapSourceFromHBitmap copies the pixels, so the cached image does not depend
-            // on the GDI bitmap afterwards.
+            // on the GDI bitmap afterwards, and the bitmap and its handle are released.
+            IntPtr hBitmap = bmp.GetHbitmap();
             var imageSrc = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                                       bmp.GetHbitmap(),
+                                       hBitmap,
                                        IntPtr.Zero,
                                        Int32Rect.Empty,
                                        System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+            DeleteObject(hBitmap);
+            bmp.Dispose();
             // Another caller may have cached the same key meanwhile; the first stored image wins,
             // but this call returns its own copy.
             lock (dictOfKnownImages)
@@ -518,6 +525,7 @@ namespace TalvoFen
                         tempSrc = null;
                     }
                 }));
+                httpResponse.Close();
                 imgSrc = tempSrc;
                 InvokeHelper.InvokeUIThread(new Action(() =>
                 {

@@ -273,6 +273,9 @@ namespace TalvoFen
                         animation.From = image.Opacity;
                         animation.To = to;
                         animation.Duration = new Duration(TimeSpan.FromMilliseconds(400));
+                        // The fade ends on the image's own value, so a later dim or restore shows.
+                        animation.FillBehavior = FillBehavior.Stop;
+                        image.Opacity = to;
                         Storyboard.SetTarget(animation, image);
                         Storyboard.SetTargetProperty(animation, new PropertyPath(Image.OpacityProperty));
                         sb.Children.Add(animation);

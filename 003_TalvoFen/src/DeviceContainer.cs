@@ -231,13 +231,8 @@ namespace TalvoFen
                 }
             }
 
-            // Removal is only checked when the counts differ, so a swap that keeps the count
-            // leaves the old container shown.
-            if (m.getItems().Count != containers.Count)
-            {
-                // see if there is anything to remove
-                DiscardOldDeviceContainers(m, containers);
-            }
+            // see if there is anything to remove; an equal count can hide a group swapped for another
+            DiscardOldDeviceContainers(m, containers);
 
         }
 

@@ -34,9 +34,10 @@ namespace TalvoFen
                     inputPath.ToString(),
                     resourceId);
 
-            // No icon in the file: fall back to loading the path as an image and flattening it
-            // onto a solid background; any load failure returns null.
-            if (phIcon == IntPtr.Zero)
+            // No icon in the file (zero), or no executable, library or icon file at all (1): fall
+            // back to loading the path as an image and flattening it onto a solid background; any
+            // load failure returns null.
+            if (phIcon == IntPtr.Zero || phIcon == (IntPtr)1)
             {
                 // no Icon found, try to make from image.
                 try
@@ -46,11 +47,13 @@ namespace TalvoFen
                     b.SetResolution(iconBitmap.HorizontalResolution, iconBitmap.VerticalResolution);
 
                     var g = Graphics.FromImage(b);
-                    g.FillRectangle(new SolidBrush(Color.FromArgb(255, 0x00, 0x78, 0xd7)), 0, 0, b.Width, b.Height);
+                    using (var brush = new SolidBrush(Color.FromArgb(255, 0x00, 0x78, 0xd7))) g.FillRectangle(brush, 0, 0, b.Width, b.Height);
                     // SourceOver blends the image's alpha onto the filled background, so
                     // transparent pixels show the fill colour.
                     g.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
                     g.DrawImage(iconBitmap, new Point(0, 0));
+                    g.Dispose();
+                    iconBitmap.Dispose();
 
                     iconBitmap = b;
                 }

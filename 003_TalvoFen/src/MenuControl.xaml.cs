@@ -13,6 +13,9 @@ namespace TalvoFen
 		//Dictionary used to store the menu items added to this control.
 		private Dictionary<MenuControlItem, EventHandler> dictOfMenuItems = new Dictionary<MenuControlItem, EventHandler>();
 
+		//Set while the closing fade runs, so clicks on the closing menu are ignored.
+		private bool isClosing;
+
 		//Constructor.
 		public MenuControl()
 		{
@@ -38,7 +41,7 @@ namespace TalvoFen
 		{
 			// Clicks on a closing or closed menu are ignored; the menu collapses before the stored
 			// callback runs, so the callback sees the menu already closing.
-			if (!IsOpen()) return;
+			if (!IsOpen() || isClosing) return;
 			Collapse();
 			dictOfMenuItems[(MenuControlItem)sender].Invoke(sender, e);
 		}
@@ -77,12 +80,13 @@ namespace TalvoFen
 				daOpacity.AccelerationRatio = 0.9;
 			}
 			daOpacity.Duration = new Duration(TimeSpan.FromMilliseconds(100));
+			isClosing = to < from;
 
-			// Opening must make the control visible before the fade starts. Only a fade begun
-			// while visible hooks animation_Completed, which collapses the control at the end.
-			if (this.Visibility == Visibility.Collapsed)
+			// Opening must make the control visible before the fade starts. Only a closing fade
+			// hooks animation_Completed, which collapses the control at the end.
+			if (this.Visibility == Visibility.Collapsed && !isClosing)
 				this.Visibility = Visibility.Visible;
-			else
+			else if (isClosing)
 				daOpacity.Completed += animation_Completed;
 			daOpacity.Completed += animation_Completed_handleFocus;
 

@@ -39,9 +39,6 @@ namespace TalvoFen
 			int index = 0;
 			foreach (IRialtoMixInput mix in device.Endpoint.mixInputs)
 			{
-				// More inputs to show than views built means a rebuild is needed.
-				if (index >= mixerStackPanel.Children.Count) return true;
-
 				IRialtoEndpointSubscription sub = mix.getSubscription();
 				if (sub == null) continue;
 
@@ -51,13 +48,14 @@ namespace TalvoFen
 				// present; a non-primary endpoint always counts as not present.
 				if (ep != null && ep.endpointId.type != RialtoEndpointType.REMOTE_CHANNEL)
 				{
+					// More views to show than views built means a rebuild is needed.
+					if (index >= mixerStackPanel.Children.Count) return true;
 					AudioMixerView mixerview = mixerStackPanel.Children[index] as AudioMixerView;
 
 					bool enabled = ep is IRialtoPrimaryEndpoint ? (ep as IRialtoPrimaryEndpoint).isPresent : false;
 					if (mixerview.DeviceName.Equals(ep.getDisplayNameUTF8()) && enabled == mixerview.DeviceEnabled)
 					{
 						index++;
-						continue;
 					}
 					else
 					{
@@ -68,6 +66,7 @@ namespace TalvoFen
 				RialtoAudioChannelDescriptors descriptors = sub.getSourceChannels();
 				if (descriptors != null )
 				{
+					if (index >= mixerStackPanel.Children.Count) return true;
 					SubscriptionDisplayInfos displayInfos = subscriptionHelper.remoteChannelSubscriptionsDisplayInfos(descriptors);
 
 					AudioMixerView mixerview = mixerStackPanel.Children[index] as AudioMixerView;
@@ -106,8 +105,8 @@ namespace TalvoFen
 					}
 				}
 			}
-			// Views left over after all inputs are matched do not trigger a rebuild.
-			return false;
+			// Views left over after all inputs are matched belong to removed inputs and need a rebuild.
+			return index != mixerStackPanel.Children.Count;
 		}
 
 		public MixerWindows(SinkView sub, LocalDevice myDevice, string deviceName, out Action updateNeeded)

@@ -214,11 +214,11 @@ namespace TalvoFen
             try
             {
                 bool enrolled = ModelContainer.GetContainer().GetRialtoModel().getDomainInfo().isEnrolled();
-                // Any non-zero remote access value counts as a restriction.
+                // Any non-zero remote access value (READ_WRITE or READ_ONLY) is access the domain grants.
                 bool remoteAccessRestriction = (uint)ModelContainer.GetContainer().GetRialtoModel().getDomainInfo().getRemoteAccess() != 0;
                 DeviceContainer viaDeviceContainer = sourceContainers.Find(deviceContainer => deviceContainer.Title.Equals(TALVOFEN_DEVICES));
                 DeviceContainer danteDeviceContainer = sourceContainers.Find(deviceContainer => deviceContainer.Title.Equals(DANTE_DEVICES));
-                // Enrolled in a domain with no remote access restriction shows the
+                // Enrolled in a domain that grants no remote access (NONE) shows the
                 // access-prevented text. Otherwise the normal help text is restored.
                 if (enrolled && !remoteAccessRestriction)
                 {

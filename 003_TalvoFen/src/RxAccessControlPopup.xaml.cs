@@ -35,6 +35,7 @@ namespace TalvoFen
             // Closing the window counts as Ignore, and the close is turned into a hide so the same
             // dialog instance can be shown again.
             answer = ViaAccessControlAnswer.RIALTO_VIA_ACCESS_CONTROL_ANSWER_IGNORE;
+            e.Cancel = true;
             Hide();
         }
 

@@ -196,9 +196,10 @@ namespace TalvoFen
 			if (notDefaultOutputDevice || notDefaultInputDevice || outputDeviceDisabled || inputDeviceDisabled)
 			{
 				ProcessStartInfo startInfo;
-                // Output issues take priority and open the playback tab; otherwise ",1" opens the
+                // As in the tooltip, a disabled device comes before a device that is not the
+                // default, and output before input: output opens the playback tab, input ",1" the
                 // recording tab of the Sound control panel.
-                if (notDefaultOutputDevice || outputDeviceDisabled)
+                if (outputDeviceDisabled || (notDefaultOutputDevice && !inputDeviceDisabled))
 				{
 					startInfo = new ProcessStartInfo("mmsys.cpl");
 				}

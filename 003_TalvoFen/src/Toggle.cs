@@ -23,7 +23,7 @@ public partial class Toggle : UserControl, IComponentConnector
 
 	private bool on;
 
-	private Point downPos;
+	private Point downPos = new Point(-1.0, -1.0);
 
 	private Point nullPoint = new Point(-1.0, -1.0);
 
@@ -46,6 +46,8 @@ public partial class Toggle : UserControl, IComponentConnector
 	private void UserControl_MouseUp(object sender, MouseButtonEventArgs e)
 	{
 		Point position = e.GetPosition((IInputElement)ModelContainer.GetContainer().GetMainWindow());
+		// Only a press that began on the toggle flips it.
+		if (downPos == nullPoint) return;
 		lock (animatingLock)
 		{
 			on = !on;

@@ -35,6 +35,7 @@ namespace TalvoFen
         {
             // Closing answers Ignore and hides, so the instance stays reusable.
             answer = ViaAccessControlAnswer.RIALTO_VIA_ACCESS_CONTROL_ANSWER_IGNORE;
+            e.Cancel = true;
             Hide();
         }
 

@@ -101,8 +101,8 @@ namespace TalvoFen
 
         private static void DiscardOldDevices(List<Device> listOfDevices, DanteDevice danteDev)
         {
-            // no need to search through the list if the current group count equals the current channel count.
-            if (danteDev.RdDev.getChannelGroups(RDDirection.RD_DIRECTION_TX).Count != listOfDevices.Count)
+            // every device is checked: an equal count can hide a group that became unavailable.
+            if (listOfDevices.Count > 0)
             {
                 // show current state of groups
                 foreach (Device d in listOfDevices)

@@ -49,14 +49,21 @@ public class ViaEndpointsViewModelDelegate : IViaEndpointsViewModelDelegate
 	{
 		if (!ModelContainer.GetContainer().GetWebsocketClientDelegate().managerIsConnected() || !ModelContainer.GetContainer().IsInitialised())
 		{
+			// The fired timer is cleared all the same, so the next notification arms a new one.
+			lock (lockingObj)
+			{
+				updateTimer?.Dispose();
+				updateTimer = null;
+			}
 			return;
 		}
 		lock (lockingObj)
 		{
-			// Clearing the timer under the lock lets the next notification arm a new one.
+			// Clearing the timer under the lock lets the next notification arm a new one. A second
+			// zero-delay timer's callback may find it cleared already.
 			processNextUpdate = false;
 			savedCount = 0;
-			updateTimer.Dispose();
+			updateTimer?.Dispose();
 			updateTimer = null;
 		}
 		InvokeHelper.InvokeUIThreadHighPriority(delegate

@@ -180,7 +180,7 @@ namespace TalvoFen.About
 								// Only PowerShell processes whose command line names the
 								// collection script are killed. Other PowerShell sessions are left
 								// running.
-								if (@object["CommandLine"].ToString().Contains(COLLECT_LOGS_PS1)                            )
+								if (Convert.ToString(@object["CommandLine"]).Contains(COLLECT_LOGS_PS1)                            )
 								{
 									item.Kill();
 								}
