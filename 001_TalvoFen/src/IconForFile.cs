@@ -26,7 +26,7 @@ namespace TalvoFen
             Bitmap bitmap;
             // Returns zero when the file holds no icon at that index, and 1 when it is no
             // executable, library or icon file; both cases fall to reading the file as an image.
-            IntPtr iconIntPtr = ExtractIconA(Process.GetCurrentProcess().Handle, inputPath.ToString(), resourceId);
+            IntPtr iconIntPtr = ExtractIconA(Process.GetCurrentProcess().Handle, inputPath, resourceId);
 
             if (iconIntPtr == IntPtr.Zero || iconIntPtr == (IntPtr)1)
             {
@@ -35,7 +35,7 @@ namespace TalvoFen
                 {
                     // Throws when the file is not a readable image, and the catch then returns
                     // null instead.
-                    bitmap = new Bitmap(inputPath.ToString());
+                    bitmap = new Bitmap(inputPath);
 
                     // draw the contents on top of a Windows blue square
                     Bitmap retbitmap = new Bitmap(bitmap.Width, bitmap.Height);

@@ -12,43 +12,43 @@ namespace TalvoFen
                 return -1;
             }
 
-            var arg1 = args[0];
-            var arg3 = args[2];
-            var arg2 = 0;
+            var iconPath = args[0];
+            var outputPath = args[2];
+            var resourceId = 0;
 
             try
             {
                 // an icon exists as an id in an icon data file
-                arg2 = int.Parse(args[1]);
+                resourceId = int.Parse(args[1]);
 
                 // Deleting first means a failed run never leaves an older icon under the output
                 // name.
-                System.IO.File.Delete(args[2]); // no error if it does not exist
+                System.IO.File.Delete(outputPath); // no error if it does not exist
 
                 // A null result makes the Save call throw, which sends control to the fallbacks
                 // below.
-                var bitmap = TalvoFen.IconForFile.iconBmpForFilePath(arg1.ToString(), arg2);
+                var bitmap = TalvoFen.IconForFile.iconBmpForFilePath(iconPath, resourceId);
 
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
                 bitmap.Save(ms, ImageFormat.Png);
                 byte[] bitmapBytes = ms.ToArray();
 
-                System.IO.File.WriteAllBytes(arg3, bitmapBytes);
+                System.IO.File.WriteAllBytes(outputPath, bitmapBytes);
             }
             catch (System.Exception)
             {
                 try
                 {
-                    arg2 = int.Parse(args[1]);
+                    resourceId = int.Parse(args[1]);
 
                     // special case: C:\Windows\System32 shell icons
-                    if (arg1.StartsWith(@"C:\Windows\System32", System.StringComparison.OrdinalIgnoreCase))
+                    if (iconPath.StartsWith(@"C:\Windows\System32", System.StringComparison.OrdinalIgnoreCase))
                     {
                         // Rebuilds the path under Sysnative by dropping the fixed prefix, which
                         // keeps the separator that follows it, and expands %windir%.
-                        arg1 = System.Environment.ExpandEnvironmentVariables("%windir%\\Sysnative\\" + arg1.Substring("C:\\Windows\\System32".Length));
+                        iconPath = System.Environment.ExpandEnvironmentVariables("%windir%\\Sysnative\\" + iconPath.Substring("C:\\Windows\\System32".Length));
 
-                        var bitmap1 = TalvoFen.IconForFile.iconBmpForFilePath(arg1.ToString(), arg2);
+                        var bitmap1 = TalvoFen.IconForFile.iconBmpForFilePath(iconPath, resourceId);
 
                         if (bitmap1 != null)
                         {
@@ -56,7 +56,7 @@ namespace TalvoFen
                             bitmap1.Save(ms1, ImageFormat.Png);
                             byte[] bitmapBytes1 = ms1.ToArray();
 
-                            System.IO.File.WriteAllBytes(arg3, bitmapBytes1);
+                            System.IO.File.WriteAllBytes(outputPath, bitmapBytes1);
 
                             return 0;
                         }
@@ -72,7 +72,7 @@ namespace TalvoFen
 
                     // The fallback writes to the same output file, so callers see a PNG either
                     // way.
-                    System.IO.File.WriteAllBytes(args[2], bitmapBytes2);
+                    System.IO.File.WriteAllBytes(outputPath, bitmapBytes2);
                 }
                 catch (System.Exception e)
                 {
