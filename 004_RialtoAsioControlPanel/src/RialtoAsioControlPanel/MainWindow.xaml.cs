@@ -76,7 +76,7 @@ namespace RialtoAsioControlPanel
               cboBufferSize.SelectedIndex = 1;
               break;
             case 128:
-              cboBufferSize.SelectedIndex = 2;
+              cboBufferSize.SelectedIndex = BUFFER_SIZE_128_INDEX;
               break;
             case 256:
               cboBufferSize.SelectedIndex = 3;
@@ -132,16 +132,16 @@ namespace RialtoAsioControlPanel
     /// <param name="e">Arguments of the event.</param>
     private void Button_Click(object sender, RoutedEventArgs e)
     {
-      AsioConfigFile ascf = new AsioConfigFile();
+      AsioConfigFile asioConfig = new AsioConfigFile();
       // Relies on item order: index 0, 1, 2, 3 gives 2 << index = 2, 4, 8, 16.
-      ascf.ChannelCount = 2 << channelCountCombo.SelectedIndex;
+      asioConfig.ChannelCount = 2 << channelCountCombo.SelectedIndex;
       // Parses the shown item text, so every buffer size and sample rate item must be a plain
       // integer.
-      ascf.PreferredBufferSize = Int32.Parse(((ComboBoxItem)cboBufferSize.SelectedItem).Content.ToString());
-      ascf.SampleRate = Int32.Parse(((ComboBoxItem)cboSampleRate.SelectedItem).Content.ToString());
+      asioConfig.PreferredBufferSize = Int32.Parse(((ComboBoxItem)cboBufferSize.SelectedItem).Content.ToString());
+      asioConfig.SampleRate = Int32.Parse(((ComboBoxItem)cboSampleRate.SelectedItem).Content.ToString());
 
       JavaScriptSerializer jss = new JavaScriptSerializer();
-      String js = jss.Serialize(ascf);
+      String js = jss.Serialize(asioConfig);
 
       Directory.CreateDirectory(Path.GetDirectoryName(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "/" + TALVOFEN_ASIO_JSON_FILEPATH));
       // Overwrites the whole file each time it is saved.
@@ -165,9 +165,9 @@ namespace RialtoAsioControlPanel
       System.Management.ManagementObjectSearcher searcher=new System.Management.ManagementObjectSearcher(sq);
       foreach (System.Management.ManagementObject mo in searcher.Get())
       {
-        string[] s = new string[] { string.Empty, string.Empty }; // s[0] = returned user, s[1] = returned domain
-        if (System.Convert.ToInt32(mo.InvokeMethod("GetOwner", s)) == 0
-            && (s[1] + @"\" + s[0]).ToUpper() == System.Security.Principal.WindowsIdentity.GetCurrent().Name.ToUpper())
+        string[] owner = new string[] { string.Empty, string.Empty }; // owner[0] = returned user, owner[1] = returned domain
+        if (System.Convert.ToInt32(mo.InvokeMethod("GetOwner", owner)) == 0
+            && (owner[1] + @"\" + owner[0]).ToUpper() == System.Security.Principal.WindowsIdentity.GetCurrent().Name.ToUpper())
         {
           // if owner.
           foreach (System.Diagnostics.Process process in System.Diagnostics.Process.GetProcessesByName(processName))

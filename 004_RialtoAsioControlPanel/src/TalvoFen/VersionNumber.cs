@@ -8,9 +8,5 @@ namespace TalvoFen
 		public const string ApplicationVersionNumber = "1.4.1.2";
 
 		public const string CopyrightYear = "2025";
-
-		public VersionNumber()
-		{
-		}
 	}
 }
