@@ -160,8 +160,8 @@ public class IRialtoModel : IDisposable {
     return new RialtoRemoteChannels(RialtoWebsocketClientPINVOKE.IRialtoModel_getCurrentRemoteChannels(swigCPtr), true);
   }
 
-  public virtual IRialtoRemoteChannel getCurrentRemoteChannel(RialtoAudioChannelId endpointId) {
-    IntPtr cPtr = RialtoWebsocketClientPINVOKE.IRialtoModel_getCurrentRemoteChannel(swigCPtr, RialtoAudioChannelId.getCPtr(endpointId));
+  public virtual IRialtoRemoteChannel getCurrentRemoteChannel(RialtoAudioChannelId channelId) {
+    IntPtr cPtr = RialtoWebsocketClientPINVOKE.IRialtoModel_getCurrentRemoteChannel(swigCPtr, RialtoAudioChannelId.getCPtr(channelId));
     IRialtoRemoteChannel ret = (cPtr == IntPtr.Zero) ? null : new IRialtoRemoteChannel(cPtr, false);
     if (RialtoWebsocketClientPINVOKE.SWIGPendingException.Pending) throw RialtoWebsocketClientPINVOKE.SWIGPendingException.Retrieve();
     return ret;
