@@ -37,23 +37,23 @@ namespace TalvoFen
 			}
 			// Stays null for any device that is not a LocalDevice, so only local sources get a
 			// listener list; others keep whatever was last shown.
-			IRialtoPrimaryEndpoint psourceEndpoint = null;
+			IRialtoPrimaryEndpoint sourceEndpoint = null;
 
 			if (device is LocalDevice)
 			{
-				psourceEndpoint = ((LocalDevice)device).Endpoint;
+				sourceEndpoint = ((LocalDevice)device).Endpoint;
 			}
 
 			// print out the list of listeners
-			if (psourceEndpoint != null)
+			if (sourceEndpoint != null)
 			{
-				var numListeners = psourceEndpoint.getDestinations();
+				var listeners = sourceEndpoint.getDestinations();
 				// Pluralises the title, e.g. 1 gives "1 listener", 0 or 3 give "0 listeners" and
 				// "3 listeners".
-				acListeners.Title = string.Format("{0} listener{1}", numListeners.Count, numListeners.Count == 1 ? "" : "s");
+				acListeners.Title = string.Format("{0} listener{1}", listeners.Count, listeners.Count == 1 ? "" : "s");
 				acListeners.Children.Clear();
 
-				foreach (string listenerName in numListeners)
+				foreach (string listenerName in listeners)
 				{
 					TextBlock newTextBlock = new TextBlock();
 					// Only the first name lacks a leading comma, so three names render as "A", ",

@@ -107,7 +107,7 @@ namespace TalvoFen
         {
             toolBarStatusTimer?.Dispose();
             toolBarStatusTimer = new System.Threading.Timer(state => InvokeHelper.BeginInvokeUIThread(UpdateMainWindowStatusImages),
-                null, TOOLBAR_STATUS_UPDATE_DELAY_MS, -1);
+                null, TOOLBAR_STATUS_UPDATE_DELAY_MS, System.Threading.Timeout.Infinite);
         }
 
         public void UpdateGlobalMuteStatus()

@@ -150,7 +150,7 @@ namespace TalvoFen
 		{
 			// Only restrictable items are touched; the title colour is replaced as well, since
 			// disabling alone leaves it looking active.
-			foreach (KeyValuePair<MenuControlItem, EventHandler> @record in dictOfMenuItems)
+			foreach (KeyValuePair<MenuControlItem, EventHandler> record in dictOfMenuItems)
 			{
 				if (record.Key.IsRestrictable)
 				{
@@ -164,7 +164,7 @@ namespace TalvoFen
 		//Re-enable menu item access to the ones that were restricted via 'RestrictAccess()'
 		public void ReAllowAccess()
 		{
-			foreach (KeyValuePair<MenuControlItem, EventHandler> @record in dictOfMenuItems)
+			foreach (KeyValuePair<MenuControlItem, EventHandler> record in dictOfMenuItems)
 			{
 				if (record.Key.IsRestrictable)
 				{

@@ -31,7 +31,7 @@ namespace TalvoFen
 
 		private void UserControl_MouseEnter(object sender, MouseEventArgs e)
 		{
-			Bd.BorderBrush = new SolidColorBrush(SystemColors.HighlightColor); ;
+			Bd.BorderBrush = new SolidColorBrush(SystemColors.HighlightColor);
 		}
 
 		private void UserControl_MouseLeave(object sender, MouseEventArgs e)

@@ -16,7 +16,7 @@ namespace TalvoFen
 		private ImageSource windowIcon;
 		private ViaSubscriptionHelper subscriptionHelper;
 
-		private const int MixerWidths = 100;
+		private const int MixerWidth = 100;
 
 		public MixerWindows()
 		{
@@ -26,13 +26,13 @@ namespace TalvoFen
 
 		private void UpdateUI()
 		{
-			if (NeedUpDate())
+			if (NeedUpdate())
 			{
 				SetupUI();
 			}
 		}
 
-		private bool NeedUpDate()
+		private bool NeedUpdate()
 		{
 			// Views are matched to mix inputs in the order SetupUI adds them, so both methods must
 			// skip and add inputs by the same rules.
@@ -109,10 +109,10 @@ namespace TalvoFen
 			return index != mixerStackPanel.Children.Count;
 		}
 
-		public MixerWindows(SinkView sub, LocalDevice myDevice, string deviceName, out Action updateNeeded)
+		public MixerWindows(SinkView sinkView, LocalDevice myDevice, string deviceName, out Action updateNeeded)
 		{
 			InitializeComponent();
-			this.sinkView = sub;
+			this.sinkView = sinkView;
 			this.device = myDevice;
 			windowIcon = EndpointToIconBmpConverter.GetConverter().Convert("TalvoFen.Images.TalvoFen-32x32.png", true);
 			if (windowIcon != null) mixerWindow.Icon = windowIcon;
@@ -120,7 +120,7 @@ namespace TalvoFen
 			this.Title = deviceName + ": Volume Mixer";
 
 			// The caller gets UpdateUI to invoke when the model changes; it rebuilds only when
-			// NeedUpDate finds a difference.
+			// NeedUpdate finds a difference.
 			updateNeeded = new Action(UpdateUI);
 		}
 
@@ -169,7 +169,7 @@ namespace TalvoFen
 			{
 				AudioMixerView mixer = new AudioMixerView(subscription, name, imgPath, active);
 				mixer.VerticalAlignment = VerticalAlignment.Stretch;
-				mixer.Width = MixerWidths;
+				mixer.Width = MixerWidth;
 				mixerStackPanel.Children.Add(mixer);
 			};
 
@@ -228,7 +228,7 @@ namespace TalvoFen
 			this.MaxHeight = this.ActualHeight;
 
 			// Each view needs its 100 px width plus 6 px, so four views need 424 px.
-			double reqWidth = mixerStackPanel.Children.Count * (MixerWidths + 6); //6 px for the border
+			double reqWidth = mixerStackPanel.Children.Count * (MixerWidth + 6); //6 px for the border
 
 			if (this.Width < reqWidth)
 			{

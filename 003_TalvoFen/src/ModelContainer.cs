@@ -152,22 +152,22 @@ namespace TalvoFen
             //Remove any displayed ASIO containers based on current prefs.
             if (!ModelContainer.GetContainer().GetRialtoModel().getCurrentPreferences().getScanForAsioSoundcards())
             {
-                int numBefore = 0;
+                int numRemoved = 0;
                 if (direction == RialtoAudioDirection.SINK)
                 {
                     // RemoveAll returns the number of containers removed. Input affects sinks and
                     // output affects sources, matching GetAudioViewModel.
-                    numBefore = sinkContainers.RemoveAll(deviceContainer => deviceContainer.Title.Equals("Local ASIO Audio Devices"));
+                    numRemoved = sinkContainers.RemoveAll(deviceContainer => deviceContainer.Title.Equals("Local ASIO Audio Devices"));
                 }
 
                 if(direction == RialtoAudioDirection.SOURCE)
                 {
-                    numBefore += sourceContainers.RemoveAll(deviceContainer => deviceContainer.Title.Equals("Local ASIO Audio Devices"));
+                    numRemoved += sourceContainers.RemoveAll(deviceContainer => deviceContainer.Title.Equals("Local ASIO Audio Devices"));
                 }
 
                 // The advanced view is only cleared when a container was actually removed, so
                 // repeated calls with ASIO disabled leave the UI alone.
-                if(numBefore > 0) // we pre-existing ASIO containers so the UI maybe impacted
+                if(numRemoved > 0) // we pre-existing ASIO containers so the UI maybe impacted
                 {
                     ModelContainer.GetContainer().GetMainWindow().GetAdvancedView().ClearASIOEndpointContainers(direction);
                 }
@@ -215,12 +215,12 @@ namespace TalvoFen
             {
                 bool enrolled = ModelContainer.GetContainer().GetRialtoModel().getDomainInfo().isEnrolled();
                 // Any non-zero remote access value (READ_WRITE or READ_ONLY) is access the domain grants.
-                bool remoteAccessRestriction = (uint)ModelContainer.GetContainer().GetRialtoModel().getDomainInfo().getRemoteAccess() != 0;
+                bool remoteAccessGranted = ModelContainer.GetContainer().GetRialtoModel().getDomainInfo().getRemoteAccess() != RialtoDomainAccess.NONE;
                 DeviceContainer viaDeviceContainer = sourceContainers.Find(deviceContainer => deviceContainer.Title.Equals(TALVOFEN_DEVICES));
                 DeviceContainer danteDeviceContainer = sourceContainers.Find(deviceContainer => deviceContainer.Title.Equals(DANTE_DEVICES));
                 // Enrolled in a domain that grants no remote access (NONE) shows the
                 // access-prevented text. Otherwise the normal help text is restored.
-                if (enrolled && !remoteAccessRestriction)
+                if (enrolled && !remoteAccessGranted)
                 {
                     viaDeviceContainer.NoItemsText = UIStrings.DomainDeviceBrowsingAccessPrevented;
                     danteDeviceContainer.NoItemsText = UIStrings.DomainDeviceBrowsingAccessPrevented;
@@ -692,9 +692,7 @@ namespace TalvoFen
             string deviceName = GetRialtoModel().getCurrentConfig().getApecDeviceName();
 
             // An empty configured name falls back to "TalvoFen".
-            deviceName = deviceName.Length > 0 ? deviceName : "TalvoFen";
-
-            return deviceName;
+            return deviceName.Length > 0 ? deviceName : "TalvoFen";
         }
 
         // wipe container

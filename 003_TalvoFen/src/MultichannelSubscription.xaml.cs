@@ -149,7 +149,7 @@ namespace TalvoFen
                    {
                        helper.performEndpointSubscription(
                            device.EndpointId,
-                           ((IRialtoAudioEndpoint)endpoint).endpointId,
+                           endpoint.endpointId,
                            RialtoSubscribeType.REMOVE);
                    }
 
