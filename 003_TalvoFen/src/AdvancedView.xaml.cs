@@ -121,8 +121,7 @@ namespace TalvoFen
             }
             else if (e.LeftButton == MouseButtonState.Pressed && this.draggedEndpoint != null)
             {
-                DateTime nw = DateTime.Now;
-                var span = nw.Subtract(this.lastResetEvent);
+                var span = DateTime.Now.Subtract(this.lastResetEvent);
                 // Moves that arrive less than 30 ms after the previous handled one are dropped,
                 // which limits the hit-testing and highlight resets to about 33 per second.
                 if (span.TotalMilliseconds < 30.0)
@@ -304,7 +303,7 @@ namespace TalvoFen
             this.dragCanvas.Children.Add(this.draggedEndpoint);
         }
         /// <summary>
-        /// The AppStarting cursor reverts to Arrow after 5000 ms. The timer fires once (period -1)
+        /// The AppStarting cursor reverts to Arrow after 5000 ms. The timer fires once (period Infinite)
         /// on a pool thread, so the cursor change is marshalled to the dispatcher.
         /// </summary>
         public void SetCursor(System.Windows.Input.Cursor c)
@@ -314,7 +313,7 @@ namespace TalvoFen
             this.Cursor = c;
             if (c == System.Windows.Input.Cursors.AppStarting)
             {
-                this.cursorTimeoutTimer = new System.Threading.Timer(resetCursor, null, 5000, -1);
+                this.cursorTimeoutTimer = new System.Threading.Timer(resetCursor, null, 5000, System.Threading.Timeout.Infinite);
             }
         }
         private void resetCursor(Object state)
@@ -401,7 +400,6 @@ namespace TalvoFen
         }
         public ImageSource Convert(string path, bool loadFromViaAssembly)
         {
-            string key = path;
             if (dictOfKnownImages.ContainsKey(path))
             {
                 return dictOfKnownImages[path];
@@ -411,7 +409,7 @@ namespace TalvoFen
                 // Embedded resource names are looked up in this assembly. An unknown name yields a
                 // null stream.
                 ImageSource iconImage = BitmapFrame.Create(thisExe.GetManifestResourceStream(path));
-                dictOfKnownImages.Add(key, iconImage);
+                dictOfKnownImages.Add(path, iconImage);
                 return iconImage;
             }
             System.Drawing.Bitmap bmp = null;
@@ -481,9 +479,9 @@ namespace TalvoFen
             // but this call returns its own copy.
             lock (dictOfKnownImages)
             {
-                if (!dictOfKnownImages.ContainsKey(key))
+                if (!dictOfKnownImages.ContainsKey(path))
                 {
-                    dictOfKnownImages.Add(key, imageSrc);
+                    dictOfKnownImages.Add(path, imageSrc);
                 }
             }
             return imageSrc;
@@ -512,13 +510,13 @@ namespace TalvoFen
             {
                 var httpRequest = System.Net.WebRequest.Create(imgPath);
                 var httpResponse = httpRequest.GetResponse();
-                var humanoidStream = httpResponse.GetResponseStream();
+                var responseStream = httpResponse.GetResponseStream();
                 ImageSource tempSrc = null;
                 InvokeHelper.InvokeUIThread(new Action(() =>
                 {
                     try
                     {
-                        tempSrc = (ImageSource)conv.ConvertFrom(humanoidStream);
+                        tempSrc = (ImageSource)conv.ConvertFrom(responseStream);
                     }
                     catch (Exception e)
                     {

@@ -208,7 +208,7 @@ namespace TalvoFen
             {
                 newGain = new RialtoAudioGain(gain.level, true);
             }
-            ModelContainer.GetContainer().GetRialtoActions().setMixInputSubscriptionGain(((IRialtoAudioEndpoint)sub.getSink()).endpointId.id, newGain);
+            ModelContainer.GetContainer().GetRialtoActions().setMixInputSubscriptionGain(sub.getSink().endpointId.id, newGain);
         }
 
         private void UserControl_MouseEnter(object sender, MouseEventArgs e)

@@ -22,16 +22,15 @@ namespace TalvoFen
                 MainWindow window = new MainWindow();
                 window.Show();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 FileVersionInfo version = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
-                var st = ex.StackTrace;
 
                 // Dumps go into a talvofen.ui folder under %TEMP%, created on the first crash.
-                string logFile = String.Format("{0}\\talvofen.ui", Environment.ExpandEnvironmentVariables("%TEMP%"));
-                if (!Directory.Exists(logFile))
+                string logFolder = String.Format("{0}\\talvofen.ui", Environment.ExpandEnvironmentVariables("%TEMP%"));
+                if (!Directory.Exists(logFolder))
                 {
-                    Directory.CreateDirectory(logFile);
+                    Directory.CreateDirectory(logFolder);
                 }
                 // Name is version-date-time-process-thread with zero padding, e.g. month 3 becomes
                 // 03 and thread 7 becomes 0007.
@@ -39,7 +38,7 @@ namespace TalvoFen
                     version.FileVersion,
                     DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day,
                     DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second,
-                    Process.GetCurrentProcess().Id, Thread.CurrentThread.ManagedThreadId, logFile);
+                    Process.GetCurrentProcess().Id, Thread.CurrentThread.ManagedThreadId, logFolder);
 
                 using (var fs = new FileStream(logFilename, FileMode.Create, FileAccess.ReadWrite, FileShare.Write))
                 {

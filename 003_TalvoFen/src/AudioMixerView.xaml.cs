@@ -195,7 +195,7 @@ namespace TalvoFen
 			volumeNotMovingCounter = 0;
 			// The slider's 0 to 100 range is scaled to 0 to 1 before the curve is undone.
 			RialtoAudioGain newGain = new RialtoAudioGain((float)(logarithmicValueConvert(currentVolume / 100.0, false)), currentIsMutedState);
-			ModelContainer.GetContainer().GetRialtoActions().setMixInputSubscriptionGain(((IRialtoAudioEndpoint)subscription.getSink()).endpointId.id, newGain);
+			ModelContainer.GetContainer().GetRialtoActions().setMixInputSubscriptionGain(subscription.getSink().endpointId.id, newGain);
 		}	
 	}
 }

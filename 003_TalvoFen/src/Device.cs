@@ -53,7 +53,7 @@ namespace TalvoFen
                 if (i.endpoint != null)
                 {
                     // Only set when the item has an endpoint; otherwise rdDevID stays null.
-                    rdDevID = ((IRialtoAudioEndpoint)i.endpoint).endpointId.id;
+                    rdDevID = i.endpoint.endpointId.id;
                 }
             }
             else // this is an Non Dante, non Via device

@@ -42,7 +42,7 @@ namespace TalvoFen
                 noItemsText = value;
                 if (null != UiControl)
                 {
-                    ((EndpointTypeContainer)UiControl).setNoItemsText(value);
+                    UiControl.setNoItemsText(value);
                 }
             }
         }
@@ -95,14 +95,14 @@ namespace TalvoFen
                         {
                             if (Properties.Settings.Default.GroupSinkAudioDevsCollapsed)
                         {
-                            ((EndpointTypeContainer)UiControl).accordian.Collapse();
+                            UiControl.accordian.Collapse();
                             }
                         }
                         else
                         {
                             if (Properties.Settings.Default.GroupSrcAudioDevsCollapsed)
                             {
-                                ((EndpointTypeContainer)UiControl).accordian.Collapse();
+                                UiControl.accordian.Collapse();
                             }
                         }
                         break;
@@ -111,14 +111,14 @@ namespace TalvoFen
                         {
                             if (Properties.Settings.Default.GroupSinkAudioDevsASIOCollapsed)
                             {
-                                ((EndpointTypeContainer)UiControl).accordian.Collapse();
+                                UiControl.accordian.Collapse();
                             }
                         }
                         else
                         {
                             if (Properties.Settings.Default.GroupSrcAudioDevsASIOCollapsed)
                             {
-                                ((EndpointTypeContainer)UiControl).accordian.Collapse();
+                                UiControl.accordian.Collapse();
                             }
                         }
                         break;
@@ -128,27 +128,27 @@ namespace TalvoFen
                         {
                             if (Properties.Settings.Default.GroupSinkAppsCollapsed)
                             {
-                                ((EndpointTypeContainer)UiControl).accordian.Collapse();
+                                UiControl.accordian.Collapse();
                             }
                         }
                         else
                         {
                             if (Properties.Settings.Default.GroupSrcAppsCollapsed)
                             {
-                                ((EndpointTypeContainer)UiControl).accordian.Collapse();
+                                UiControl.accordian.Collapse();
                             }
                         }
                         break;
-                    case "TalvoFen Devices":
+                    case ModelContainer.TALVOFEN_DEVICES:
                         if (Properties.Settings.Default.GroupSrcViaDevsCollapsed)
                         {
-                            ((EndpointTypeContainer)UiControl).accordian.Collapse();
+                            UiControl.accordian.Collapse();
                         }
                         break;
-                    case "Dante Devices (48 kHz)":
+                    case ModelContainer.DANTE_DEVICES:
                         if (Properties.Settings.Default.GroupSrcDanteDevsCollapsed)
                         {
-                            ((EndpointTypeContainer)UiControl).accordian.Collapse();
+                            UiControl.accordian.Collapse();
                         }
                         break;
                 }
@@ -194,10 +194,10 @@ namespace TalvoFen
                     else
                         Properties.Settings.Default.GroupSrcAppsCollapsed = collapsed;
                     break;
-                case "TalvoFen Devices":
+                case ModelContainer.TALVOFEN_DEVICES:
                     Properties.Settings.Default.GroupSrcViaDevsCollapsed = collapsed;
                     break;
-                case "Dante Devices (48 kHz)":
+                case ModelContainer.DANTE_DEVICES:
                     Properties.Settings.Default.GroupSrcDanteDevsCollapsed = collapsed;
                     break;
             }

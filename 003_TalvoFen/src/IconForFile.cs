@@ -31,7 +31,7 @@ namespace TalvoFen
             IntPtr phIcon =
                 ExtractIconA(
                     Process.GetCurrentProcess().Handle,
-                    inputPath.ToString(),
+                    inputPath,
                     resourceId);
 
             // No icon in the file (zero), or no executable, library or icon file at all (1): fall
@@ -42,7 +42,7 @@ namespace TalvoFen
                 // no Icon found, try to make from image.
                 try
                 {
-                    iconBitmap = new Bitmap(inputPath.ToString());
+                    iconBitmap = new Bitmap(inputPath);
                     var b = new Bitmap(iconBitmap.Width, iconBitmap.Height);
                     b.SetResolution(iconBitmap.HorizontalResolution, iconBitmap.VerticalResolution);
 

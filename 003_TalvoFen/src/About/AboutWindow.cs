@@ -32,7 +32,7 @@ namespace TalvoFen.About
 			FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
 			txtUiVersion.Text = versionInfo.FileVersion;
 
-			txtCopyright.Text = "Copyright © 2015-2025 Fenrovo Pty Ltd";
+			txtCopyright.Text = "Copyright © 2015-" + VersionNumber.CopyrightYear + " Fenrovo Pty Ltd";
 		}
 
 		private void AboutOkButton_clicked(object sender, RoutedEventArgs e)
@@ -54,13 +54,13 @@ namespace TalvoFen.About
 
 			logCollectionWorker.DoWork += delegate (object o, DoWorkEventArgs args)
 			{
-				String executablePath = ModelContainer.GetContainer().ViaProgramFilesFolder + "/Tools";
+				String toolsFolder = ModelContainer.GetContainer().ViaProgramFilesFolder + "/Tools";
 				try
 				{
 					using (Process pr = new Process())
 					{
-						pr.StartInfo = new ProcessStartInfo("cmd.exe", "/c collect-logs.bat");
-						pr.StartInfo.WorkingDirectory = executablePath;
+						pr.StartInfo = new ProcessStartInfo("cmd.exe", "/c " + COLLECT_LOGS_BAT);
+						pr.StartInfo.WorkingDirectory = toolsFolder;
 						pr.StartInfo.CreateNoWindow = true;
 						pr.StartInfo.UseShellExecute = false;
 						pr.StartInfo.RedirectStandardError = true;
@@ -117,7 +117,6 @@ namespace TalvoFen.About
 							Title = "Log Information"
 						};
 						dialog.ShowDialog();
-						MessageBoxResult result = dialog.MessageBoxResult;
 					}
 				}
 			};
