@@ -51,7 +51,7 @@ namespace TalvoFen
 
 			// Only the last subscription processed decides this value, since each one overwrites
 			// it.
-			bool disableSubscription = false;
+			bool showMixer = false;
 
 			// clear out current subscriptions
 			pnlSubscriptions.Children.Clear();
@@ -59,16 +59,16 @@ namespace TalvoFen
 			if (endpointUiControl.Device is LocalDevice)
 			{
                 LocalDevice localDevice = (LocalDevice)endpointUiControl.Device;
-                uint sinkNumChannels = ((IRialtoAudioEndpoint)localDevice.Endpoint).getNumChannels(RialtoAudioDirection.SINK);
+                uint sinkNumChannels = localDevice.Endpoint.getNumChannels(RialtoAudioDirection.SINK);
 				foreach (IRialtoEndpointSubscription endpointSubscription in localDevice.Endpoint.mixInputSubscriptions)
 				{
 					var primaryEp = endpointSubscription.getSourceEndpoint();
 
 					if (primaryEp != null)
 					{
-						// Disables subscription on a sink of at most two channels fed by a non-mix
-						// local source; a mix source leaves it enabled.
-						disableSubscription = sinkNumChannels <= 2 && primaryEp.mixType != RialtoMixType.APPLICATION ? true : false;
+						// Shows the mixer on a sink of at most two channels fed by a non-mix local
+						// source; a mix source hides it.
+						showMixer = sinkNumChannels <= 2 && primaryEp.mixType != RialtoMixType.APPLICATION ? true : false;
                         ProcessLocalSubscription(primaryEp,
                                                  endpointSubscription.getChannelSubscriptions());
                     }
@@ -77,9 +77,9 @@ namespace TalvoFen
 
 					if (remoteChannels != null)
 					{
-                        // Any remote subscription on a sink of at most two channels disables
-                        // further subscription, whatever the source type.
-                        disableSubscription = sinkNumChannels <= 2 ? true : false;
+                        // Any remote subscription on a sink of at most two channels shows the
+                        // mixer, whatever the source type.
+                        showMixer = sinkNumChannels <= 2 ? true : false;
 
 						ProcessRemoteSubscription(remoteChannels,
                                                   endpointSubscription.getChannelSubscriptions());
@@ -94,9 +94,9 @@ namespace TalvoFen
 				}
 			}
 
-			// Always runs, so a non-local device or an empty list reports false and re-enables
-			// subscription.
-			endpointUiControl.updateMixerStatus(disableSubscription);
+			// Always runs, so a non-local device or an empty list reports false and hides the
+			// mixer.
+			endpointUiControl.updateMixerStatus(showMixer);
 
 			if (pnlSubscriptions.Children.Count != 0)
 			{
@@ -161,7 +161,7 @@ namespace TalvoFen
                 // Sinks of at most two channels show every source channel merged into one row;
                 // larger sinks give one row for a single source or the multichannel grid
                 // otherwise.
-                if (((IRialtoAudioEndpoint)((LocalDevice)endpointUiControl.Device).Endpoint).getNumChannels(RialtoAudioDirection.SINK) <= 2)
+                if (((LocalDevice)endpointUiControl.Device).Endpoint.getNumChannels(RialtoAudioDirection.SINK) <= 2)
 				{
 					string displayText = "";
 					string icon = "";

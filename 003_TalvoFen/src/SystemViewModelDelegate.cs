@@ -17,17 +17,17 @@ public class SystemViewModelDelegate : IViaSystemViewModelDelegate
 
 	public override void systemViewNeedsUpdate(ViaSystemViewModel viewModel)
 	{
-		bool flag = false;
+		bool hasReadWriteLocalAccess = false;
 		container.GetWebSocketClient().getModel().getCurrentAccessControlQueries();
 		IRialtoDomainInfo rialtoDomainInfo = container?.GetRialtoModel()?.getDomainInfo();
 		// Popups are only skipped when the domain is enrolled and grants read-write local access;
 		// unenrolled or missing domain info always prompts.
 		if (rialtoDomainInfo != null && rialtoDomainInfo.isEnrolled())
 		{
-			flag = rialtoDomainInfo.getLocalAccess() == RialtoDomainAccess.READ_WRITE;
+			hasReadWriteLocalAccess = rialtoDomainInfo.getLocalAccess() == RialtoDomainAccess.READ_WRITE;
 		}
 		ViaAccessControlQuery accessControlQuery = viewModel.getAccessControlQuery();
-		if (accessControlQuery != null && accessControlQuery.isActive() && accessControlQuery.getDirection() == RialtoAudioDirection.SOURCE && !flag)
+		if (accessControlQuery != null && accessControlQuery.isActive() && accessControlQuery.getDirection() == RialtoAudioDirection.SOURCE && !hasReadWriteLocalAccess)
 		{
 			TxAccessControlPopup txAccessControlPopup = new TxAccessControlPopup(container.GetMainWindow());
 			txAccessControlPopup.update(accessControlQuery);
@@ -37,7 +37,7 @@ public class SystemViewModelDelegate : IViaSystemViewModelDelegate
 			txAccessControlPopup.ShowDialog();
 			viewModel.answerAccessControlQuery(accessControlQuery, txAccessControlPopup.answer);
 		}
-		else if (accessControlQuery != null && accessControlQuery.isActive() && accessControlQuery.getDirection() == RialtoAudioDirection.SINK && !flag)
+		else if (accessControlQuery != null && accessControlQuery.isActive() && accessControlQuery.getDirection() == RialtoAudioDirection.SINK && !hasReadWriteLocalAccess)
 		{
 			RxAccessControlPopup rxAccessControlPopup = new RxAccessControlPopup(container.GetMainWindow());
 			rxAccessControlPopup.update(accessControlQuery);
@@ -53,16 +53,16 @@ public class SystemViewModelDelegate : IViaSystemViewModelDelegate
 
 	public override void systemViewUpdateErrorState(ViaSystemViewModel viewModel)
 	{
-		bool flag = container.GetRialtoModel().getCurrentState().hasSystemIssue(RialtoSystemIssue.INSUFFICIENT_RESOURCES);
-		bool flag2 = false;
+		bool hasInsufficientResources = container.GetRialtoModel().getCurrentState().hasSystemIssue(RialtoSystemIssue.INSUFFICIENT_RESOURCES);
+		bool insufficientResourcesStarted = false;
 		// The insufficient-resources warning appears only when the issue turns on, not on every
 		// update while it persists.
-		if (insufficientResources != flag)
+		if (insufficientResources != hasInsufficientResources)
 		{
-			insufficientResources = flag;
+			insufficientResources = hasInsufficientResources;
 			if (insufficientResources)
 			{
-				flag2 = true;
+				insufficientResourcesStarted = true;
 			}
 		}
 		RialtoSystemError systemError = container.GetRialtoModel().getCurrentState().getSystemError();
@@ -78,12 +78,12 @@ public class SystemViewModelDelegate : IViaSystemViewModelDelegate
 				warningWindow.ShowDialog();
 			}
 		}
-		else if (flag2)
+		else if (insufficientResourcesStarted)
 		{
-			WarningWindow warningWindow2 = new WarningWindow(false, false);
-			warningWindow2.setMessage(ViaSystemViewModel.getSystemIssueMessage(RialtoSystemIssue.INSUFFICIENT_RESOURCES));
+			WarningWindow warningWindow = new WarningWindow(false, false);
+			warningWindow.setMessage(ViaSystemViewModel.getSystemIssueMessage(RialtoSystemIssue.INSUFFICIENT_RESOURCES));
 			container.GetMainWindow().BringToForeground();
-			warningWindow2.ShowDialog();
+			warningWindow.ShowDialog();
 		}
 	}
 }

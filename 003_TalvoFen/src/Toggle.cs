@@ -40,12 +40,11 @@ public partial class Toggle : UserControl, IComponentConnector
 
 	private void UserControl_MouseDown(object sender, MouseButtonEventArgs e)
 	{
-		downPos = e.GetPosition((IInputElement)ModelContainer.GetContainer().GetMainWindow());
+		downPos = e.GetPosition(ModelContainer.GetContainer().GetMainWindow());
 	}
 
 	private void UserControl_MouseUp(object sender, MouseButtonEventArgs e)
 	{
-		Point position = e.GetPosition((IInputElement)ModelContainer.GetContainer().GetMainWindow());
 		// Only a press that began on the toggle flips it.
 		if (downPos == nullPoint) return;
 		lock (animatingLock)
@@ -116,7 +115,7 @@ public partial class Toggle : UserControl, IComponentConnector
 
 	public bool Contains(MouseButtonEventArgs e)
 	{
-		Point position = e.GetPosition((IInputElement)rectBackPlate);
+		Point position = e.GetPosition(rectBackPlate);
 		if (position.X < rectBackPlate.ActualWidth && position.X >= 0.0 && position.Y < rectBackPlate.ActualHeight && position.Y >= 0.0)
 		{
 			return true;
@@ -170,10 +169,7 @@ public partial class Toggle : UserControl, IComponentConnector
 		marginAnimation.From = RectButton.Margin;
 		Storyboard.SetTarget(marginAnimation, RectButton);
 		Storyboard.SetTargetProperty(marginAnimation, new PropertyPath(FrameworkElement.MarginProperty));
-		double width = rectOnBackPlate.Width;
-		double to = offset;
-		Duration duration = new Duration(TimeSpan.FromMilliseconds(300.0));
-		DoubleAnimation widthAnimation = new DoubleAnimation(width, to, duration);
+		DoubleAnimation widthAnimation = new DoubleAnimation(rectOnBackPlate.Width, offset, new Duration(TimeSpan.FromMilliseconds(300.0)));
 		Storyboard.SetTarget(widthAnimation, rectOnBackPlate);
 		Storyboard.SetTargetProperty(widthAnimation, new PropertyPath(FrameworkElement.WidthProperty));
 		storyboard.Children.Add(marginAnimation);

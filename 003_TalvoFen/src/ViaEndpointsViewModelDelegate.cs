@@ -36,11 +36,11 @@ public class ViaEndpointsViewModelDelegate : IViaEndpointsViewModelDelegate
 			if (processNextUpdate)
 			{
 				updateTimer?.Dispose();
-				updateTimer = new System.Threading.Timer(executeUpdate, null, 0, -1);
+				updateTimer = new System.Threading.Timer(executeUpdate, null, 0, System.Threading.Timeout.Infinite);
 			}
 			else if (updateTimer == null)
 			{
-				updateTimer = new System.Threading.Timer(executeUpdate, null, msWaitTime, -1);
+				updateTimer = new System.Threading.Timer(executeUpdate, null, msWaitTime, System.Threading.Timeout.Infinite);
 			}
 		}
 	}

@@ -14,7 +14,7 @@ namespace TalvoFen
     {
         private Device device;
         private bool accordianIsCollapsed = false;
-        private Action call2UpDateMixer = null;
+        private Action updateMixerWindow = null;
         public AllAppsGrid allApps;
         private MenuControl contextMenu = null;
 
@@ -100,9 +100,9 @@ namespace TalvoFen
             {
                 this.mixerButton.Visibility = System.Windows.Visibility.Collapsed;
             }
-            if (call2UpDateMixer != null)
+            if (updateMixerWindow != null)
             {
-                call2UpDateMixer();
+                updateMixerWindow();
             }
         }
 
@@ -692,10 +692,10 @@ namespace TalvoFen
 
             if (endpoint != null)
             {
-                EndpointStatus flags = ViaEndpointsViewModel.getEndpointStatus(endpoint, this.device.Direction);
-                if (flags.getEndpointError() != RialtoEndpointError.NONE)
+                EndpointStatus endpointStatus = ViaEndpointsViewModel.getEndpointStatus(endpoint, this.device.Direction);
+                if (endpointStatus.getEndpointError() != RialtoEndpointError.NONE)
                 {
-                    RialtoEndpointError theError = flags.getEndpointError();
+                    RialtoEndpointError theError = endpointStatus.getEndpointError();
                     this.WarningStatus.Visibility = Visibility.Visible;
                     switch (theError)
                     {
@@ -707,7 +707,7 @@ namespace TalvoFen
                             break;
                     }
                     this.txtEndpointTitle.Foreground = new SolidColorBrush(Colors.Red);
-                    string errMessage = flags.getEndpointErrorLongMsg();
+                    string errMessage = endpointStatus.getEndpointErrorLongMsg();
                     this.ToolTip = errMessage;
                     this.WarningStatus.ToolTip = errMessage;
 
@@ -838,14 +838,14 @@ namespace TalvoFen
 
             Point openAt = ((ContentControl)sender).PointToScreen(new Point(0, 0));
 
-            MixerWindows mixWindow = new MixerWindows(this.viaSinkView, (LocalDevice)this.device, this.Title, out call2UpDateMixer);
+            MixerWindows mixWindow = new MixerWindows(this.viaSinkView, (LocalDevice)this.device, this.Title, out updateMixerWindow);
             mixWindow.Owner = ModelContainer.GetContainer().GetMainWindow();
             mixWindow.WindowStartupLocation = WindowStartupLocation.Manual;
             mixWindow.Left = openAt.X * dpiX - mixWindow.Width;
             double yPos = openAt.Y * dpiY - (mixWindow.Height/2);
             mixWindow.Top = yPos > 1 ? yPos : 10;
             mixWindow.ShowDialog();
-            call2UpDateMixer = null;
+            updateMixerWindow = null;
         }
 
         private void mixerButton_MouseEnter(object sender, MouseEventArgs e)
