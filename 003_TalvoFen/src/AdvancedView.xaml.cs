@@ -303,7 +303,7 @@ namespace TalvoFen
             this.dragCanvas.Children.Add(this.draggedEndpoint);
         }
         /// <summary>
-        /// The AppStarting cursor reverts to Arrow after 5000 ms. The timer fires once (period Infinite)
+        /// The AppStarting cursor reverts to Arrow after 5000 ms. The timer fires once (period Timeout.Infinite)
         /// on a pool thread, so the cursor change is marshalled to the dispatcher.
         /// </summary>
         public void SetCursor(System.Windows.Input.Cursor c)

@@ -214,7 +214,7 @@ namespace TalvoFen
             try
             {
                 bool enrolled = ModelContainer.GetContainer().GetRialtoModel().getDomainInfo().isEnrolled();
-                // Any non-zero remote access value (READ_WRITE or READ_ONLY) is access the domain grants.
+                // Any value but NONE (READ_WRITE or READ_ONLY) is access the domain grants.
                 bool remoteAccessGranted = ModelContainer.GetContainer().GetRialtoModel().getDomainInfo().getRemoteAccess() != RialtoDomainAccess.NONE;
                 DeviceContainer viaDeviceContainer = sourceContainers.Find(deviceContainer => deviceContainer.Title.Equals(TALVOFEN_DEVICES));
                 DeviceContainer danteDeviceContainer = sourceContainers.Find(deviceContainer => deviceContainer.Title.Equals(DANTE_DEVICES));
